@@ -148,10 +148,10 @@ namespace SparkLiner
         string chartAddress_;
 
         /// <summary>
-        /// Composite format string, so it needs a {0} placeholder. The default prints one decimal,
-        /// giving 3.0 for 3.
+        /// Numeric format string, placed by the bar renderer inside {0:...}. The default prints one
+        /// decimal, giving 3.0 for 3.
         /// </summary>
-        string dataLabelFormatString_ = "{0:0.0}";
+        string dataLabelFormatString_ = "0.0";
         string dataLabelFontName_ = "Arial";
         /// <summary>
         /// -1 marks a size that has not been set; the same marker is used in StringFormatter.

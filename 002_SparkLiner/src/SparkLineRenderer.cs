@@ -432,7 +432,7 @@ namespace SparkLiner
                 if (span_ == 0.0)
                     valueRangeType_ = SparkFormattedRenderer.ValueRangeType.FlatRange;
                 else
-                    valueRangeType_ = SparkFormattedRenderer.ValueRangeType.Positive;
+                    valueRangeType_ = SparkFormattedRenderer.ValueRangeType.PositiveRange;
             }
             else if ((max_ <= 0) && (min_ <= 0))
             {
@@ -440,7 +440,7 @@ namespace SparkLiner
                 if (span_ == 0.0)
                     valueRangeType_ = SparkFormattedRenderer.ValueRangeType.FlatRange;
                 else
-                    valueRangeType_ = SparkFormattedRenderer.ValueRangeType.Negative;
+                    valueRangeType_ = SparkFormattedRenderer.ValueRangeType.NegativeRange;
             }
             else
             {
@@ -448,7 +448,7 @@ namespace SparkLiner
                 if (span_ == 0.0)
                     valueRangeType_ = SparkFormattedRenderer.ValueRangeType.FlatRange;
                 else
-                    valueRangeType_ = SparkFormattedRenderer.ValueRangeType.Both;
+                    valueRangeType_ = SparkFormattedRenderer.ValueRangeType.PositiveAndNegativeRange;
             }
         }
 
