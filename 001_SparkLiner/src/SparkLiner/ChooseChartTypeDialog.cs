@@ -12,11 +12,9 @@ using Microsoft.Office.Interop.Excel;
 //to show list of Categories
 //required for registering add-in
 using Microsoft.Win32;
-using License;
 
 //required for tutorial/help
 using SparkLinerTutorial;
-using AboutDialog;
 
 using Pabo.MozBar;
 

@@ -292,7 +292,7 @@ namespace SparkLiner
             }
             else
             {
-                ConvertSheetDialog dialog = new ConvertSheetDialog();
+                CreateChartDialog dialog = new CreateChartDialog();
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     try
@@ -304,7 +304,7 @@ namespace SparkLiner
                         ExcelApplication.EnableEvents = false;
                         ExcelApplication.Calculation = Excel.XlCalculation.xlCalculationManual;
 
-                        if (dialog.ConversionType == ConvertSheetDialog.ConversionTypeType.FontCharts)
+                        if (dialog.ConversionType == CreateChartDialog.ConversionTypeType.FontCharts)
                         {
                             // The Run call passes all 30 optional arguments as Missing, because
                             // the interop signature needs every one of them.
@@ -511,6 +511,48 @@ namespace SparkLiner
         public static bool IsInDesignMode
         {
             get { return Connect.isInDesignMode_; }
+            set { Connect.isInDesignMode_ = value; }
+        }
+
+        /// <summary>
+        /// Excel's own setting: suppressing the update-links prompt is the inverse of
+        /// AskToUpdateLinks.
+        /// </summary>
+        public static bool SuppressUpdateLinks
+        {
+            get { return !ExcelApplication.AskToUpdateLinks; }
+            set { ExcelApplication.AskToUpdateLinks = !value; }
+        }
+
+        /// <summary>
+        /// Toolbar settings are kept where Setup/RegisterApplication.WriteLocalRegistryKeys writes
+        /// them, one key per application, as the strings "True" and "False"; a missing value reads
+        /// as true.
+        /// </summary>
+        private static string ToolbarRegistryKey(string app)
+        {
+            return string.Concat(@"HKEY_CURRENT_USER\Software\MeldeTra Systems\", "MicroCharts", "\\", "3.0.0", "\\", app, "Toolbar");
+        }
+
+        public static bool ShowImageAndText
+        {
+            get { return Convert.ToBoolean(Registry.GetValue(ToolbarRegistryKey("Excel"), "ShowImageAndText", "True") ?? "True"); }
+            set { Registry.SetValue(ToolbarRegistryKey("Excel"), "ShowImageAndText", value.ToString()); }
+        }
+
+        public static bool GetToolbarButtonState(string app, string name)
+        {
+            return Convert.ToBoolean(Registry.GetValue(ToolbarRegistryKey(app), "TolbarButton" + name, "True") ?? "True");
+        }
+
+        public static void SetToolbarButtonState(string app, string name, bool state)
+        {
+            Registry.SetValue(ToolbarRegistryKey(app), "TolbarButton" + name, state.ToString());
+        }
+
+        public static bool IsExcelVersionGreaterOrEqual12()
+        {
+            return Convert.ToDouble(ExcelApplication.Version, CultureInfo.InvariantCulture) >= 12;
         }
 
         public void UndoSparkLinerCharts()
@@ -857,6 +899,59 @@ namespace SparkLiner
 			}
 		}
 
+		/// <summary>
+		/// Builds the MicroCharts toolbar, puts it where Close saved it, and hands the sheet
+		/// calculation event to the chart drawing; nothing is done when Init was cancelled.
+		/// </summary>
+		private void InitExcelUI()
+		{
+			Trace.WriteLineIf(TraceEnabled, "Connect::InitExcelUI - Begin");
+
+			if (InitCancelled)
+				return;
+
+			DeleteToolbar();
+			toolbar = AddToolbar(ExcelApplication, "MicroCharts");
+			if (toolbar == null)
+				return;
+
+			cmdWizard = MakeANewButton(toolbar, "Chart Wizard", "Insert a chart", Properties.Resources.Icon_16x16_Wizard,
+				Properties.Resources.Icon_16x16_Wizard_Mask, new Office._CommandBarButtonEvents_ClickEventHandler(cmdWizard_Click));
+			cmdConvert = MakeANewButton(toolbar, "Convert", "Convert the charts of the workbook", Properties.Resources.Icon_16x16_Convert,
+				null, new Office._CommandBarButtonEvents_ClickEventHandler(cmdConvert_Click));
+			MakeANewButton(toolbar, "Color Palette", "Edit the color palette", Properties.Resources.Icon_16x16_Color_Palette,
+				Properties.Resources.Icon_16x16_Color_Palette_Mask, new Office._CommandBarButtonEvents_ClickEventHandler(cmdColorPicker_Click));
+			cmdDesignMode = MakeANewButton(toolbar, "Design Mode", "Switch the design mode on or off", 212,
+				new Office._CommandBarButtonEvents_ClickEventHandler(cmdDesignMode_Click));
+
+			toolbar.Visible = true;
+			RegistryKey toolbarRegistrykey = Registry.CurrentUser.OpenSubKey(string.Concat("Software\\MeldeTra Systems\\", "MicroCharts", "\\", "1.0.0", @"\Toolbar"));
+			if (toolbarRegistrykey != null)
+			{
+				try
+				{
+					if (toolbarRegistrykey.GetValue("Position") != null)
+					{
+						toolbar.Position = (Office.MsoBarPosition)Convert.ToInt32(toolbarRegistrykey.GetValue("Position"));
+						toolbar.Left = Convert.ToInt32(toolbarRegistrykey.GetValue("Left"));
+						toolbar.Top = Convert.ToInt32(toolbarRegistrykey.GetValue("Top"));
+						toolbar.RowIndex = Convert.ToInt32(toolbarRegistrykey.GetValue("RowIndex"));
+						toolbar.Visible = Convert.ToBoolean(toolbarRegistrykey.GetValue("Visible"));
+					}
+				}
+				catch (Exception ex)
+				{
+					Trace.WriteLineIf(TraceEnabled, ex.ToString());
+				}
+				finally
+				{
+					toolbarRegistrykey.Close();
+				}
+			}
+
+			ExcelApplication.SheetCalculate += new Excel.AppEvents_SheetCalculateEventHandler(ExcelCalculate_EventHandler);
+		}
+
 		void Extensibility.IDTExtensibility2.OnAddInsUpdate(ref Array custom)
 		{
 			Trace.WriteLineIf(TraceEnabled, "Connect::OnAddInsUpdate - Begin");
@@ -887,6 +982,7 @@ namespace SparkLiner
 			comAddInInstance.Object = this;
 
 			ExcelApplication = (Excel.Application)app;
+			excelCulture = CultureInfo.CurrentCulture;
 			
 			Init();
 		}

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using SparkRenderer;
 using SparkLiner.Properties;
 
 namespace SparkLiner

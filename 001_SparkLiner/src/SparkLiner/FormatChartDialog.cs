@@ -298,7 +298,6 @@ namespace SparkLiner
 		/// </summary>
 		private string dataLabelFontName = "Arial";
 		private double dataLabelFontSize = 10;
-		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
 		/// Constructor
