@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ExcelHost
+{
+    /// <summary>
+    /// Answers the dialogs the add-in opens as a user would: when a modal dialog appears it is
+    /// reported, then the next queued answer is carried out on it. An answer is a list of steps
+    /// separated by ';': "Text" clicks the control with that text or name (a button, a check or
+    /// radio box, a list item), "double:Text" double-clicks it, "Name=value" types value into the control of that name, and
+    /// "Name=#N" selects item N of that list.
+    /// </summary>
+    public class DialogAnswers
+    {
+        private readonly Queue<string> answers_ = new Queue<string>();
+        private readonly HashSet<Form> seen_ = new HashSet<Form>();
+        private readonly Timer timer_ = new Timer { Interval = 100 };
+
+        public DialogAnswers(Action<Form> opened)
+        {
+            timer_.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !seen_.Contains(f)).ToList())
+                {
+                    if (answers_.Count == 0)
+                        return;
+                    seen_.Add(form);
+                    opened(form);
+                    foreach (string step in answers_.Dequeue().Split(';'))
+                        Perform(form, step);
+                }
+            };
+            timer_.Start();
+        }
+
+        public void Add(string answer)
+        {
+            answers_.Enqueue(answer);
+        }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                    yield return grandChild;
+            }
+        }
+
+        private static void Perform(Form form, string step)
+        {
+            int equals = step.IndexOf('=');
+            if (equals > 0)
+            {
+                Control target = All(form).First(c => c.Name == step.Substring(0, equals));
+                string value = step.Substring(equals + 1);
+                if (target is ListControl && value.StartsWith("#"))
+                    ((ListControl)target).SelectedIndex = int.Parse(value.Substring(1));
+                else
+                    target.Text = value;
+                return;
+            }
+
+            bool twice = step.StartsWith("double:");
+            string text = twice ? step.Substring(7) : step;
+            Control control = All(form).First(c => c.Visible && (c.Text == text || c.Name == text));
+            if (control is CheckBox)
+                ((CheckBox)control).Checked = !((CheckBox)control).Checked;
+            else if (control is RadioButton)
+                ((RadioButton)control).Checked = true;
+            else if (control is Button)
+                ((Button)control).PerformClick();
+            else
+                typeof(Control).GetMethod(twice ? "OnDoubleClick" : "OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+        }
+    }
+}
