@@ -75,7 +75,12 @@ namespace ExcelHost
             else if (control is Button)
                 ((Button)control).PerformClick();
             else
-                typeof(Control).GetMethod(twice ? "OnDoubleClick" : "OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            {
+                // a double click arrives after the click of its first press, as a mouse sends it
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+                if (twice)
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            }
         }
     }
 }

@@ -38,9 +38,14 @@ namespace SparkLiner
 
             this.CancelButton = buttonCancel;
 
-            // Hides the checkbox when only one format is allowed; only
-            // MonochromeChartAndColoredChart leaves it at its designer state, which is also
-            // hidden.
+            // Hides the checkbox when only one format is allowed; MonochromeChartAndColoredChart
+            // shows it below the buttons and grows the form to hold it.
+            if (this.chartFormatType_ == ChartFormatTypeType.MonochromeChartAndColoredChart)
+            {
+                this.checkBoxMonochrome.Visible = true;
+                this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, this.checkBoxMonochrome.Bottom + 8);
+            }
+
             if (this.chartFormatType_ == ChartFormatTypeType.ColoredChart)
             {
                 this.checkBoxMonochrome.Visible = false;
