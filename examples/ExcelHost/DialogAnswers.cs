@@ -10,7 +10,8 @@ namespace ExcelHost
     /// Answers the dialogs the add-in opens as a user would: when a modal dialog appears it is
     /// reported, then the next queued answer is carried out on it. An answer is a list of steps
     /// separated by ';': "Text" clicks the control with that text or name (a button, a check or
-    /// radio box, a list item), "double:Text" double-clicks it, "Name=value" types value into the control of that name, and
+    /// radio box, a list item; "Type#N" names the N-th control of a type), "double:Text"
+    /// double-clicks it, "Name=value" types value into the control of that name, and
     /// "Name=#N" selects item N of that list.
     /// </summary>
     public class DialogAnswers
@@ -29,8 +30,13 @@ namespace ExcelHost
                         return;
                     seen_.Add(form);
                     opened(form);
-                    foreach (string step in answers_.Dequeue().Split(';'))
-                        Perform(form, step);
+                    // carried out after this tick, so that a dialog a step opens gets its answer
+                    string[] steps = answers_.Dequeue().Split(';');
+                    form.BeginInvoke((MethodInvoker)delegate
+                    {
+                        foreach (string step in steps)
+                            Perform(form, step);
+                    });
                 }
             };
             timer_.Start();
@@ -51,12 +57,25 @@ namespace ExcelHost
             }
         }
 
+        /// <summary>
+        /// The visible control with that text or name, or "Type#N": the N-th (from 0) control of
+        /// that type, for dialogs whose controls have no names.
+        /// </summary>
+        private static Control Find(Form form, string text)
+        {
+            int hash = text.LastIndexOf('#');
+            int index;
+            if (hash > 0 && int.TryParse(text.Substring(hash + 1), out index))
+                return All(form).Where(c => c.GetType().Name == text.Substring(0, hash)).ElementAtOrDefault(index);
+            return All(form).FirstOrDefault(c => c.Visible && (c.Text == text || c.Name == text));
+        }
+
         private static void Perform(Form form, string step)
         {
             int equals = step.IndexOf('=');
             if (equals > 0)
             {
-                Control target = All(form).First(c => c.Name == step.Substring(0, equals));
+                Control target = Find(form, step.Substring(0, equals));
                 string value = step.Substring(equals + 1);
                 if (target is ListControl && value.StartsWith("#"))
                     ((ListControl)target).SelectedIndex = int.Parse(value.Substring(1));
@@ -67,7 +86,12 @@ namespace ExcelHost
 
             bool twice = step.StartsWith("double:");
             string text = twice ? step.Substring(7) : step;
-            Control control = All(form).First(c => c.Visible && (c.Text == text || c.Name == text));
+            Control control = Find(form, text);
+            if (control == null)
+            {
+                Console.Error.WriteLine("no control " + text + " on " + form.Text);
+                return;
+            }
             if (control is CheckBox)
                 ((CheckBox)control).Checked = !((CheckBox)control).Checked;
             else if (control is RadioButton)

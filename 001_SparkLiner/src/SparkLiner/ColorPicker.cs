@@ -104,7 +104,7 @@ namespace SparkLiner
 
         public void LoadDefaultColors()
         {
-            Fill(Enumerable.Range(1, 56).Select(i => new ColorPickerItem(i, Color.FromArgb(DefaultColors[i - 1]))));
+            Fill(Enumerable.Range(1, 56).Select(i => new ColorPickerItem(i, Color.FromArgb(255, Color.FromArgb(DefaultColors[i - 1])))));
         }
 
         /// <summary>

@@ -188,7 +188,7 @@ namespace SparkLinerUI
 						continue;
 					string run = text.Substring(start, i - start);
 					int index = colorOf[start];
-					Color color = index >= 1 && index <= colors.Length ? Color.FromArgb(colors[index - 1]) : Color.Black;
+					Color color = index >= 1 && index <= colors.Length ? Color.FromArgb(255, Color.FromArgb(colors[index - 1])) : Color.Black;
 					using (SolidBrush brush = new SolidBrush(color))
 						graphics.DrawString(run, fontOf[start], brush, x, 2, StringFormat.GenericTypographic);
 					x += graphics.MeasureString(run, fontOf[start], PointF.Empty, StringFormat.GenericTypographic).Width;
