@@ -10,7 +10,7 @@ namespace ExcelHost
     /// Answers the dialogs the add-in opens as a user would: when a modal dialog appears it is
     /// reported, then the next queued answer is carried out on it. An answer is a list of steps
     /// separated by ';': "Text" clicks the control with that text or name (a button, a check or
-    /// radio box, a list item; "Type#N" names the N-th control of a type), "double:Text"
+    /// radio box, a list item, a tab page; "Type#N" names the N-th control of a type), "double:Text"
     /// double-clicks it, "Name=value" types value into the control of that name, and
     /// "Name=#N" selects item N of that list.
     /// </summary>
@@ -67,10 +67,10 @@ namespace ExcelHost
             int index;
             if (hash > 0 && int.TryParse(text.Substring(hash + 1), out index))
                 return All(form).Where(c => c.GetType().Name == text.Substring(0, hash)).ElementAtOrDefault(index);
-            return All(form).FirstOrDefault(c => c.Visible && (c.Text == text || c.Name == text));
+            return All(form).FirstOrDefault(c => c.Name == text || (c.Visible && c.Text == text));
         }
 
-        private static void Perform(Form form, string step)
+        public static void Perform(Form form, string step)
         {
             int equals = step.IndexOf('=');
             if (equals > 0)
@@ -92,7 +92,9 @@ namespace ExcelHost
                 Console.Error.WriteLine("no control " + text + " on " + form.Text);
                 return;
             }
-            if (control is CheckBox)
+            if (control is TabPage)
+                ((TabControl)control.Parent).SelectedTab = (TabPage)control;
+            else if (control is CheckBox)
                 ((CheckBox)control).Checked = !((CheckBox)control).Checked;
             else if (control is RadioButton)
                 ((RadioButton)control).Checked = true;
