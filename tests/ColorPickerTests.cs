@@ -58,6 +58,12 @@ namespace SparkLiner.Tests
                 Assert.Equal(0x0000FF, workbook.get_Colors(9));
                 Assert.Equal(0x123456, workbook.get_Colors(5));
 
+                // the colour dialog's orange swatch for the selected colour
+                addIn.Answer("&Modify Color...;OK");
+                addIn.Answer("SmallColorControl#40;OK");
+                Assert.Equal(7, addIn.Connect.ShowColorPickerDialog(7));
+                Assert.Equal(ColorTranslator.ToOle(Color.FromArgb(255, 128, 0)), workbook.get_Colors(7));
+
                 addIn.Answer("Rese&t;OK");
                 addIn.Click("Color Palette");
                 Assert.Equal(ColorTranslator.ToOle(Color.FromArgb(0x0000FF)), workbook.get_Colors(5));
