@@ -229,7 +229,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Workbook
     {
         /// <summary>Excel's default 56-colour palette, as RGB values.</summary>
-        public static readonly int[] DefaultPalette =
+        private static readonly int[] DefaultPalette =
         {
             0x000000, 0xFFFFFF, 0xFF0000, 0x00FF00, 0x0000FF, 0xFFFF00, 0xFF00FF, 0x00FFFF,
             0x800000, 0x008000, 0x000080, 0x808000, 0x800080, 0x008080, 0xC0C0C0, 0x808080,
@@ -509,17 +509,6 @@ namespace Microsoft.Office.Interop.Excel
         {
             sheet_.Parent.Application.CopiedPicture = this;
             return true;
-        }
-
-        public override bool Equals(object obj)
-        {
-            Range other = obj as Range;
-            return other != null && other.sheet_ == sheet_ && other.Row == Row && other.Column == Column && other.LastRow == LastRow && other.LastColumn == LastColumn;
-        }
-
-        public override int GetHashCode()
-        {
-            return Row * 31 + Column;
         }
 
         public IEnumerator GetEnumerator()
