@@ -167,13 +167,15 @@ namespace SparkLinerUI
 			}
 			foreach (StringFormatter formatter in formatters)
 			{
-				for (int i = formatter.From - 1; i < formatter.From - 1 + formatter.Length && i < text.Length; i++)
+				// one font for the whole label, so its characters are drawn as one run
+				Font font = formatter.IsDataLabel
+					? new Font(formatter.FontName, formatter.FontSize > 0 ? (float)formatter.FontSize : chartFont.Size)
+					: null;
+				for (int i = Math.Max(0, formatter.From - 1); i < formatter.From - 1 + formatter.Length && i < text.Length; i++)
 				{
-					if (i < 0)
-						continue;
 					colorOf[i] = formatter.ColorIndex;
-					if (formatter.IsDataLabel)
-						fontOf[i] = new Font(formatter.FontName, formatter.FontSize > 0 ? (float)formatter.FontSize : chartFont.Size);
+					if (font != null)
+						fontOf[i] = font;
 				}
 			}
 
