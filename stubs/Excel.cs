@@ -629,11 +629,6 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly List<Shape> shapes_ = new List<Shape>();
 
-        public int Count
-        {
-            get { return shapes_.Count; }
-        }
-
         internal void Add(Shape shape)
         {
             shapes_.Add(shape);

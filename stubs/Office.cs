@@ -119,11 +119,6 @@ namespace Microsoft.Office.Core
     {
         private readonly List<CommandBarControl> controls_ = new List<CommandBarControl>();
 
-        public int Count
-        {
-            get { return controls_.Count; }
-        }
-
         public CommandBarControl Add(object Type = null, object Id = null, object Parameter = null, object Before = null, object Temporary = null)
         {
             CommandBarControl control = new CommandBarButton();
