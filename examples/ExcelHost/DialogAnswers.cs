@@ -19,15 +19,23 @@ namespace ExcelHost
         private readonly Queue<string> answers_ = new Queue<string>();
         private readonly HashSet<Form> seen_ = new HashSet<Form>();
         private readonly Timer timer_ = new Timer { Interval = 100 };
+        private readonly bool reportUnanswered_;
 
-        public DialogAnswers(Action<Form> opened)
+        /// <param name="reportUnanswered">Also reports a dialog that no answer is left for.</param>
+        public DialogAnswers(Action<Form> opened, bool reportUnanswered = false)
         {
+            reportUnanswered_ = reportUnanswered;
             timer_.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !seen_.Contains(f)).ToList())
                 {
                     if (answers_.Count == 0)
-                        return;
+                    {
+                        // with no answer left the dialog waits for the user
+                        if (reportUnanswered_ && seen_.Add(form))
+                            opened(form);
+                        continue;
+                    }
                     seen_.Add(form);
                     opened(form);
                     // carried out after this tick, so that a dialog a step opens gets its answer

@@ -10,7 +10,8 @@
 //   close                              closes the active workbook
 //   calculate                          raises the sheet-calculate event
 //   answer STEPS                       how the user answers the next dialog (see DialogAnswers);
-//                                      answers before any other command are for the startup dialogs
+//                                      answers before any other command are for the startup dialogs;
+//                                      a dialog with no answer left is printed and waits for the user
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -34,7 +35,7 @@ namespace ExcelHost
             app.AddWorkbook();
             COMAddIn addIn = new COMAddIn();
             DialogAnswers answers = new DialogAnswers(form => Console.WriteLine("dialog: " + form.Text +
-                string.Concat(form.Controls.OfType<Label>().Where(l => l.Visible && l.Text != "").Select(l => " | " + l.Text))));
+                string.Concat(form.Controls.OfType<Label>().Where(l => l.Visible && l.Text != "").Select(l => " | " + l.Text))), true);
 
             // Answers given before the first other command are for the dialogs shown at startup.
             int first = 0;
