@@ -138,6 +138,8 @@ namespace SparkLiner.Tests
             using (AddIn addIn = new AddIn())
             using (FormatChartDialog dialog = Open(addIn, FormatChartDialog.FormulaTypeType.ColoredSparkBar, new[] { "0", "", "", "", "", "", "", "", "", "", "0", "", "", "", "", "" }))
             {
+                // the line chart's first page is removed: the page in its place shows
+                Assert.True(DialogAnswers.All(dialog).OfType<TabControl>().Single().SelectedTab.Visible);
                 Assert.False(Enabled(dialog, "textBoxDataLabelFormatString"));
                 DialogAnswers.Perform(dialog, "tabPageDataLabel");
                 DialogAnswers.Perform(dialog, "pictureCheckBoxDataLabelLeft");

@@ -543,7 +543,11 @@ namespace SparkLiner
 				this.tabControl.TabPages.Remove(this.tabPageDataLabel);
 			}
 			
-			// Repaints after the pages and controls above have been removed, hidden or resized.
+			// Selects the first page anew, since a page that moves into the place of a removed
+			// selected page can stay hidden, then repaints after the pages and controls above have
+			// been removed, hidden or resized.
+			this.tabControl.SelectedIndex = -1;
+			this.tabControl.SelectedIndex = 0;
 			this.Refresh();
 
 			// The stored parameters are read into the controls only after the pickers hold the

@@ -67,7 +67,7 @@ namespace SparkLinerTutorial
 			// 
 			this.labelTutorial.Location = new System.Drawing.Point(12, 12);
 			this.labelTutorial.Name = "labelTutorial";
-			this.labelTutorial.Size = new System.Drawing.Size(376, 96);
+			this.labelTutorial.Size = new System.Drawing.Size(376, 120);
 			this.labelTutorial.TabIndex = 0;
 			this.labelTutorial.Text = "MicroCharts tutorial\n\nMicroCharts draws small charts inside worksheet cells. Select a cell and click Chart Wizard on the MicroCharts toolbar to insert a line, column, win/lose, bar, pie or bullet graph chart. Color Palette edits the workbook's colors, and Convert turns the charts into pictures or plain font charts.";
 			// 
@@ -75,7 +75,7 @@ namespace SparkLinerTutorial
 			// 
 			this.checkBoxShowAtStartup.AutoSize = true;
 			this.checkBoxShowAtStartup.Checked = true;
-			this.checkBoxShowAtStartup.Location = new System.Drawing.Point(12, 120);
+			this.checkBoxShowAtStartup.Location = new System.Drawing.Point(12, 144);
 			this.checkBoxShowAtStartup.Name = "checkBoxShowAtStartup";
 			this.checkBoxShowAtStartup.Size = new System.Drawing.Size(200, 17);
 			this.checkBoxShowAtStartup.TabIndex = 1;
@@ -84,7 +84,7 @@ namespace SparkLinerTutorial
 			// buttonClose
 			// 
 			this.buttonClose.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.buttonClose.Location = new System.Drawing.Point(298, 116);
+			this.buttonClose.Location = new System.Drawing.Point(298, 140);
 			this.buttonClose.Name = "buttonClose";
 			this.buttonClose.Size = new System.Drawing.Size(90, 22);
 			this.buttonClose.TabIndex = 2;
@@ -94,7 +94,7 @@ namespace SparkLinerTutorial
 			// 
 			this.AcceptButton = this.buttonClose;
 			this.CancelButton = this.buttonClose;
-			this.ClientSize = new System.Drawing.Size(400, 150);
+			this.ClientSize = new System.Drawing.Size(400, 174);
 			this.Controls.Add(this.labelTutorial);
 			this.Controls.Add(this.checkBoxShowAtStartup);
 			this.Controls.Add(this.buttonClose);
