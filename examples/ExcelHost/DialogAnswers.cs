@@ -29,15 +29,13 @@ namespace ExcelHost
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !seen_.Contains(f)).ToList())
                 {
-                    if (answers_.Count == 0)
-                    {
-                        // with no answer left the dialog waits for the user
-                        if (reportUnanswered_ && seen_.Add(form))
-                            opened(form);
-                        continue;
-                    }
+                    if (answers_.Count == 0 && !reportUnanswered_)
+                        return;
                     seen_.Add(form);
                     opened(form);
+                    // with no answer left the dialog waits for the user
+                    if (answers_.Count == 0)
+                        continue;
                     // carried out after this tick, so that a dialog a step opens gets its answer
                     string[] steps = answers_.Dequeue().Split(';');
                     form.BeginInvoke((MethodInvoker)delegate
