@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Microsoft.AnalysisServices.AdomdServer;
 using SparkLiner;
 using Xunit;
@@ -23,6 +24,15 @@ namespace SparkLiner.Tests
             string chart = Procedures.CalculateSparkLine(SetOf(1, 5, 3), new Expression(Sales), (int)SparkLineRenderer.LineTypeValues.Lines, 1);
 
             Assert.Equal(new SparkLineRenderer().Calculate(new double[] { 1, 5, 3 }), chart);
+
+            // queries on other server threads, each with its own line type, scale factor and values
+            string points = Procedures.CalculateSparkLine(SetOf(9, 2, 7, 4), new Expression(Sales), (int)SparkLineRenderer.LineTypeValues.Points, 3);
+            string[] charts = new string[2000];
+            Parallel.For(0, charts.Length, i => charts[i] = i % 2 == 0
+                ? Procedures.CalculateSparkLine(SetOf(1, 5, 3), new Expression(Sales), (int)SparkLineRenderer.LineTypeValues.Lines, 1)
+                : Procedures.CalculateSparkLine(SetOf(9, 2, 7, 4), new Expression(Sales), (int)SparkLineRenderer.LineTypeValues.Points, 3));
+            Assert.All(charts.Where((c, i) => i % 2 == 0), c => Assert.Equal(chart, c));
+            Assert.All(charts.Where((c, i) => i % 2 == 1), c => Assert.Equal(points, c));
         }
 
         [Fact]

@@ -81,9 +81,9 @@ namespace SparkLiner.Tests
 
             string chart = renderer.Calculate(new double[] { 0, 10, 0, 10 });
 
-            // samples 0 and 2 get the thirty-code axis, which OptimizeString folds into three glyphs
-            Assert.Equal("+\u3b25\u3b26\u3b27" + Runs.Chars(20130, 13001) + "\u3b25\u3b26\u3b27" + Runs.Chars(20130), chart);
-            Assert.Equal("2,3,5 7,3,5", Runs.Of(renderer));
+            // samples 0 and 2 get the thirty-code axis, which OptimizeString folds into one glyph
+            Assert.Equal("+\u3b24" + Runs.Chars(20130, 13001) + "\u3b24" + Runs.Chars(20130), chart);
+            Assert.Equal("2,1,5 5,1,5", Runs.Of(renderer));
         }
 
         [Fact]
@@ -94,6 +94,57 @@ namespace SparkLiner.Tests
 
             // 0, 29 scale up to 0, 9.67, 19.33, 29: positions 1, 11, 20, 30
             Assert.Equal("+" + Runs.Chars(20111, 1120, 12030), renderer.Calculate(new double[] { 0, 29 }));
+
+            // three values averaged in twos: the last group holds the one value left
+            SparkLineRenderer down = new SparkLineRenderer();
+            down.ScaleFactor = -2;
+            Assert.Equal(new SparkLineRenderer().Calculate(new double[] { 5, 30 }), down.Calculate(new double[] { 0, 10, 30 }));
+
+            // a single band is placed in the range of the averaged values
+            SparkLineRenderer band = new SparkLineRenderer();
+            band.NormalBandRangeColor = 7;
+            band.LowerBoundNormalBandRange = new double[] { 10 };
+            band.UpperBoundNormalBandRange = new double[] { 20 };
+            SparkLineRenderer scaledBand = new SparkLineRenderer();
+            scaledBand.NormalBandRangeColor = 7;
+            scaledBand.LowerBoundNormalBandRange = new double[] { 10 };
+            scaledBand.UpperBoundNormalBandRange = new double[] { 20 };
+            scaledBand.ScaleFactor = -2;
+            Assert.Equal(band.Calculate(new double[] { 15, 15, 20 }), scaledBand.Calculate(new double[] { 0, 30, 10, 20, 20 }));
+        }
+
+        [Fact]
+        public void ScaledAxisStripesAndRepeatedCharts()
+        {
+            SparkLineRenderer renderer = new SparkLineRenderer();
+            renderer.AxisColor = 5;
+            renderer.AxisPeriod = 1;
+            renderer.ReferenceValueColor = 9;
+            renderer.ReferenceValue = new double[] { 2, 4, 6, 8 };
+            renderer.ScaleFactor = 2;
+            double[] values = { 0, 10, 0, 10 };
+
+            string chart = renderer.Calculate(values);
+            string runs = Runs.Of(renderer);
+
+            // a period of one sample is two scaled samples: 0-1 and 4-5 get the axis
+            Assert.Equal(new[] { 5, 9, 5, 9, 9, 9, 5, 9, 5, 9 }, renderer.Formatters.Cast<StringFormatter>().Select(f => f.ColorIndex).ToArray());
+            Assert.Equal(chart, renderer.Calculate(values));
+            Assert.Equal(runs, Runs.Of(renderer));
+
+            // per-sample references after one for all, and points after scaling up
+            renderer.ReferenceValue = new double[] { 5 };
+            renderer.Calculate(new double[] { 1, 2 });
+            renderer.ReferenceValue = new double[] { 3, 7, 1, 8 };
+            renderer.ScaleFactor = 1;
+            renderer.LineType = SparkLineRenderer.LineTypeValues.Points;
+            SparkLineRenderer fresh = new SparkLineRenderer();
+            fresh.AxisColor = 5;
+            fresh.AxisPeriod = 1;
+            fresh.ReferenceValueColor = 9;
+            fresh.ReferenceValue = new double[] { 3, 7, 1, 8 };
+            fresh.LineType = SparkLineRenderer.LineTypeValues.Points;
+            Assert.Equal(fresh.Calculate(values), renderer.Calculate(values));
         }
 
         [Fact]
@@ -162,6 +213,10 @@ namespace SparkLiner.Tests
             // the reference widens the range to 0..10; 10 is position 30, code 'A' + 29
             Assert.Equal("a^+", renderer.Calculate(new double[] { 0 }));
             Assert.Equal("2,1,7", Runs.Of(renderer));
+
+            // then one reference per column
+            renderer.ReferenceValue = new double[] { 0, 10 };
+            Assert.Equal("aA+a^+", renderer.Calculate(new double[] { 0, 0 }));
         }
 
         [Fact]
@@ -217,6 +272,14 @@ namespace SparkLiner.Tests
             Assert.Equal("1,2,1 3,3,2 6,2,3 8,3,4 11,4,1", Runs.Of(renderer));
             Assert.True(renderer.Formatters[4].IsDataLabel);
             Assert.Equal("Arial", renderer.Formatters[4].FontName);
+
+            // colours not given keep their defaults
+            SparkBarRenderer few = new SparkBarRenderer();
+            few.Colors = new[] { 3, 4 };
+            few.Width = 4;
+            few.DataLabelAlignment = SparkFormattedRenderer.DataLabelAlignmentType.NoDataLabel;
+            Assert.Equal("cccc", few.Calculate(new double[] { 1, 1, 1, 1 }));
+            Assert.Equal("1,1,3 2,1,4 3,2,0", Runs.Of(few));
         }
 
         [Fact]
@@ -230,9 +293,11 @@ namespace SparkLiner.Tests
             renderer.DataLabelFormatString = "0.00";
             renderer.DataLabelColor = 3;
 
-            // negative values count by their magnitude
-            Assert.Equal("3.00 cccc", renderer.Calculate(new double[] { -1, 2 }));
+            // negative values count by their magnitude, and the caller's values stay
+            double[] values = { -1, 2 };
+            Assert.Equal("3.00 cccc", renderer.Calculate(values));
             Assert.Equal("1,5,3 6,4,9", Runs.Of(renderer));
+            Assert.Equal(-1, values[0]);
         }
 
         [Fact]
@@ -245,9 +310,17 @@ namespace SparkLiner.Tests
             Assert.Equal("c", zero.Calculate(new double[] { 0, 0 }));
             Assert.Equal("1,1,6", Runs.Of(zero));
 
+            // all zeros draw no bar, and the next chart has its width again
+            SparkBarRenderer next = new SparkBarRenderer();
+            next.Width = 4;
+            next.DataLabelAlignment = SparkFormattedRenderer.DataLabelAlignmentType.NoDataLabel;
+            Assert.Equal("", next.Calculate(new double[] { 0, 0 }));
+            Assert.Equal("cccc", next.Calculate(new double[] { 1, 1 }));
+
             SparkBarRenderer monochrome = new SparkBarRenderer();
             monochrome.Monochrome = true;
             Assert.Equal("ccccccc", monochrome.Calculate(new double[] { 7.9 }));
+            Assert.Equal("ccc", monochrome.Calculate(new double[] { -3 }));
         }
 
         [Fact]
@@ -266,8 +339,13 @@ namespace SparkLiner.Tests
             SparkPieRenderer renderer = new SparkPieRenderer();
             renderer.Colors = new[] { 3, 4, 5, 6, 7, 8, 9, 10 };
 
-            Assert.Equal("abcdefghijklmnopqrst+", renderer.Calculate(new double[] { 1, 1, 1 }));
+            double[] values = { 1, 1, 1 };
+            Assert.Equal("abcdefghijklmnopqrst+", renderer.Calculate(values));
             Assert.Equal("1,6,3 7,7,4 14,7,5 21,1,1", Runs.Of(renderer));
+            Assert.Equal(1, values[0]);
+
+            // no share to slice
+            Assert.Equal("+", renderer.Calculate(new double[] { 0, 0 }));
         }
 
         [Fact]

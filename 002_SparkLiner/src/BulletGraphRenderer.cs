@@ -82,7 +82,7 @@ namespace SparkLiner
         public int[] Colors
         {
             get { return colors; }
-            set { colors = value; }
+            set { Array.Copy(value, colors, Math.Min(value.Length, colors.Length)); }
         }
 
         private int width;

@@ -26,7 +26,7 @@ namespace SparkLiner
                 && this[Count - 1].From + this[Count - 1].Length == item.From)
             {
                 this[Count - 1].Length += item.Length;
-                return colorIndexList.Count - 1;
+                return Count - 1;
             }
 
             return List.Add(item);

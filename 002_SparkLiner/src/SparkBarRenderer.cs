@@ -34,7 +34,7 @@ namespace SparkLiner
 		/// </summary>
 		public int[] Colors
 		{
-            set{ colors = value;}
+            set{ Array.Copy(value, colors, Math.Min(value.Length, colors.Length));}
             get{ return colors;}
 		}
 
@@ -64,7 +64,7 @@ namespace SparkLiner
 			//	work around different sign possibilities
 			for(int i = 0; i != (values_.GetUpperBound(0) + 1); ++i)
 			{
-				// values_ is the caller's array, so the caller's values become absolute too. The
+				// values_ is a copy of the caller's array, so only the copy becomes absolute. The
 				// sum is then a total of magnitudes.
 				values_[i] = Math.Abs(values_[i]);
 			}
@@ -106,20 +106,20 @@ namespace SparkLiner
 			int		n = 0;
 			StringBuilder stringBuilder = new StringBuilder();
 
-			values_ = values;
+			values_ = (double[])values.Clone();
 			if((values_.GetUpperBound(0) + 1) > SparkRenderer.MaxChartSize)
 			{
 				throw new IndexOutOfRangeException();
 			}
 
 			// The clone is taken before the values are made absolute. ScaleValues overwrites every
-			// entry, but the Monochrome branch reads the raw first value.
+			// entry, and the Monochrome branch reads the magnitude of the first value.
 			scaledValues_ = (double[])values.Clone();
 			CalculateMetrics();
 
 			if(Monochrome)
 			{
-				for(int i = 0; i != (int)scaledValues_[0]; ++i)
+				for(int i = 0; i != (int)values_[0]; ++i)
 				{
 					stringBuilder.Append("c");
 				}
@@ -127,7 +127,8 @@ namespace SparkLiner
 			else
 			{
 				// Min and max are both zero only when every value is zero. Width 0 then stops any
-				// segments being drawn.
+				// segments being drawn in this chart; the Width setting itself is kept.
+				int width = this.width;
 				if( (max_ == min_) && (min_ == 0) )
 				{
 					width = 0;

@@ -281,7 +281,8 @@ namespace SparkLiner
 
             // A reference array is used per column only when it has more than one element and
             // exactly as many as the values; otherwise element 0 serves as one reference value for
-            // every column. This flag is only ever cleared here, never set back to true.
+            // every column. The flag is worked out anew on every call.
+            hasReferenceArray = true;
             if (!(referenceValue_.GetUpperBound(0) != 0 && referenceValue_.GetUpperBound(0) == values_.GetUpperBound(0)))
             {
                 hasReferenceArray = false;

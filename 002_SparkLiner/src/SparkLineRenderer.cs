@@ -248,7 +248,7 @@ namespace SparkLiner
                     sum = 0;
                     // The last slot takes only the values left over. For 10 values and factor -3,
                     // slot 3 starts at index 9, so fuseLen = 9 - 9 + 1 = 1.
-                    if ((i == arrayLen - 1) && (-scaleFactor_ * i > arrayLen))
+                    if (i == arrayLen - 1)
                     {
                         fuseLen = unscaledValues.GetUpperBound(0) - -scaleFactor_ * i + 1;
                     }
@@ -318,7 +318,7 @@ namespace SparkLiner
             }
 
             // AxisPeriod counts original samples, so it is converted to the new sample spacing.
-            // The field itself is changed.
+            // The field itself is changed; Calculate converts it once, from the period it was set to.
             if (axisColor_ != -1 && axisPeriod_ > 0 && (scaleFactor_ < -1 || scaleFactor_ > 1))
             {
                 if (scaleFactor_ > 1)
@@ -496,11 +496,11 @@ namespace SparkLiner
         }
 
         /// <summary>
-        /// The axis fills every vertical position. The run is appended to axisString_, which starts
-        /// empty.
+        /// The axis fills every vertical position. axisString_ is built anew on every call.
         /// </summary>
         private void CalculateAxis()
         {
+            axisString_ = "";
             for (int i = 0x3afd; i != 0x3afd + elementsLength; i++)
             {
                 axisString_ += ((char)i).ToString();
@@ -657,13 +657,15 @@ namespace SparkLiner
         }
 
         /// <summary>
-        /// Replaces each exact run of consecutive codes with one combined glyph. The ten-code runs
-        /// are replaced before the five-code runs, so a full run of ten becomes one glyph instead
-        /// of two. A run that is not aligned to these groups stays as separate glyphs.
+        /// Replaces each exact run of consecutive codes with one combined glyph. The thirty-code run
+        /// is replaced first and the ten-code runs before the five-code runs, so a full run becomes
+        /// one glyph instead of several. A run that is not aligned to these groups stays as
+        /// separate glyphs.
         /// </summary>
         private void OptimizeString(ref string string_)
         {
             StringBuilder sb = new StringBuilder(string_);
+            sb.Replace(comboundElement[9], '㬤'.ToString());
             sb.Replace(comboundElement[0], '㬥'.ToString());
             sb.Replace(comboundElement[1], '㬦'.ToString());
             sb.Replace(comboundElement[2], '㬧'.ToString());
@@ -673,7 +675,6 @@ namespace SparkLiner
             sb.Replace(comboundElement[6], '㬫'.ToString());
             sb.Replace(comboundElement[7], '㬬'.ToString());
             sb.Replace(comboundElement[8], '㬭'.ToString());
-            sb.Replace(comboundElement[9], '㬤'.ToString());
             string_ = sb.ToString();
         }
 
@@ -692,6 +693,14 @@ namespace SparkLiner
             bool min = false, max = false;
 
             values_ = values;
+            // Scaling replaces these settings; they are set back after drawing, for the next call.
+            int axisPeriod = axisPeriod_;
+            double[] lowerBounds = lowerBoundNormalBandRange_;
+            double[] upperBounds = upperBoundNormalBandRange_;
+            double[] references = referenceValue_;
+            countOfElementsPerSamplingPoint = 1;
+            hasBoundArray = true;
+            hasReferenceArray = true;
 
             // Per-sample bounds are used only when both bound arrays have more than one element
             // and match the length of values. Otherwise element 0 applies to every sample.
@@ -716,18 +725,21 @@ namespace SparkLiner
                 ScaleValues(ref lowerBoundNormalBandRange_, true);
                 ScaleValues(ref upperBoundNormalBandRange_, true);
             }
-            else
-            {
-                CalculateNormalBandRange(0);
-            }
 
             if (hasReferenceArray)
             {
                 ScaleValues(ref referenceValue_, true);
             }
 
+            // Only the scaling of the values converts the axis period.
+            axisPeriod_ = axisPeriod;
             ScaleValues(ref values_, true);
             CalculateMetrics();
+            // A single band is placed in the range of the scaled values.
+            if (!hasBoundArray)
+            {
+                CalculateNormalBandRange(0);
+            }
 
             // Every chart starts with SingleWidth.
             sb.Append(SingleWidth);
@@ -839,6 +851,10 @@ namespace SparkLiner
                     sb.Append(SingleWidth);
                 }
             }
+            axisPeriod_ = axisPeriod;
+            lowerBoundNormalBandRange_ = lowerBounds;
+            upperBoundNormalBandRange_ = upperBounds;
+            referenceValue_ = references;
 
             // The close colour takes priority on the last value. Low or high is still marked here
             // if it was not marked earlier.

@@ -19,7 +19,7 @@ namespace SparkLiner
         public int[] Colors
         {
             get { return colors; }
-            set { colors = value; }
+            set { Array.Copy(value, colors, Math.Min(value.Length, colors.Length)); }
         }
 
         private double[] values_;
@@ -31,7 +31,7 @@ namespace SparkLiner
         private double sum_;
 
         /// <summary>
-        /// Overwrites the caller's array with absolute values, which ScaleValues then turns into
+        /// Makes the copy of the caller's array absolute, which ScaleValues then turns into
         /// fractions of the sum. It also sets elementsLength, which both branches need.
         /// </summary>
         private void CalculateMetrics()
@@ -76,7 +76,7 @@ namespace SparkLiner
             System.Text.StringBuilder chartString = new System.Text.StringBuilder();
             formatterList.Clear();
 
-            values_ = values;
+            values_ = (double[])values.Clone();
 
             if (!Monochrome)
             {
@@ -85,8 +85,8 @@ namespace SparkLiner
 
                 // Each slice gets floor(fraction × 20) characters and carries the dropped
                 // remainder into the next slice. The last slice takes what is left, so {1, 1, 1}
-                // gives 6, 7 and 7.
-                for (elementsIndex = 0, index = 0; index != values_.GetUpperBound(0) + 1; index++)
+                // gives 6, 7 and 7. A sum of zero has no slices.
+                for (elementsIndex = 0, index = 0; sum_ != 0 && index != values_.GetUpperBound(0) + 1; index++)
                 {
                     fromIndex = chartString.Length + 1;
 
@@ -120,8 +120,8 @@ namespace SparkLiner
                 chartString.Append(BackgroundElements);
                 // Only values[0] is drawn, clamped to 1.0: 0.25 gives 5 slice characters after the
                 // background one.
-                values[0] = values[0] < 0.0 || values[0] > 1.0 ? 1.0 : values[0];
-                for (index = 0; index != (int)(values[0] * elementsLength); index++)
+                values_[0] = values_[0] < 0.0 || values_[0] > 1.0 ? 1.0 : values_[0];
+                for (index = 0; index != (int)(values_[0] * elementsLength); index++)
                 {
                     chartString.Append(Elements[index]);
                 }

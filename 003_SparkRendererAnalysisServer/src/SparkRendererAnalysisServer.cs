@@ -14,7 +14,8 @@ namespace SparkRendererAnalysisServer
     {
         /// <summary>
         /// Renderers are shared static instances, so LineType and ScaleFactor set by one call stay
-        /// on the object for later calls.
+        /// on the object for later calls. Each call locks its renderer, so a call on another server
+        /// thread waits instead of changing the renderer mid-call.
         /// </summary>
         static SparkLineRenderer sparkLineRenderer = new SparkLineRenderer();
         static SparkColumnsRenderer sparkColumnsRenderer = new SparkColumnsRenderer();
@@ -39,9 +40,12 @@ namespace SparkRendererAnalysisServer
                 }
                 
                 // The int is cast unchecked, so numbers outside the enum still reach the renderer.
-                sparkLineRenderer.LineType = (SparkLineRenderer.LineTypeValues)lineType;
-                sparkLineRenderer.ScaleFactor = scaleFactor;
-                returnValue = sparkLineRenderer.Calculate(values);
+                lock (sparkLineRenderer)
+                {
+                    sparkLineRenderer.LineType = (SparkLineRenderer.LineTypeValues)lineType;
+                    sparkLineRenderer.ScaleFactor = scaleFactor;
+                    returnValue = sparkLineRenderer.Calculate(values);
+                }
                                 
             }
             catch (Exception ex)
@@ -69,7 +73,10 @@ namespace SparkRendererAnalysisServer
                     index++;
                 }
 
-                returnValue = sparkColumnsRenderer.Calculate(values);
+                lock (sparkColumnsRenderer)
+                {
+                    returnValue = sparkColumnsRenderer.Calculate(values);
+                }
             }
             catch (Exception ex)
             {
