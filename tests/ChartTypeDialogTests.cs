@@ -71,6 +71,15 @@ namespace SparkLiner.Tests
             }
             Assert.True(visible);
             Assert.False(enabled);
+
+            // with monochrome only, the chosen chart is monochrome
+            using (ChooseChartTypeDialog dialog = new ChooseChartTypeDialog())
+            {
+                new DialogAnswers(form => { }).Add("Micro Line;OK");
+                dialog.ChartFormatType = ChooseChartTypeDialog.ChartFormatTypeType.MonochromeChart;
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                Assert.True(dialog.Monochrome);
+            }
         }
     }
 

@@ -93,6 +93,10 @@ namespace SparkLiner.Tests
                 Assert.Equal(new SparkLineRenderer().Calculate(new double[] { 1, 5, 0, 3 }), dialog.ChartString);
                 Assert.NotNull(DialogAnswers.All(dialog).OfType<PictureBox>().Single().Image);
 
+                // an empty line between CRLF line breaks is 0 as well
+                DialogAnswers.Perform(dialog, "textBoxData=1\r\n5\r\n\r\n3");
+                Assert.Equal("", Error(dialog));
+
                 DialogAnswers.Perform(dialog, "&Next>");
                 Assert.Equal(DataDialog.WizardButtonType.Next, dialog.WizarzButtonPressed);
                 Assert.Equal(new double[] { 1, 5, 0, 3 }, dialog.Values);

@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ExcelHost;
 using Xunit;
@@ -65,6 +67,16 @@ namespace SparkLiner.Tests
         {
             Assert.Equal(new[] { "tabPageFormatBarAndPieChart" }, RoundTrip(FormatChartDialog.FormulaTypeType.ColoredSparkPie,
                 new[] { "17", "18", "19", "20", "21", "22", "23", "3" }));
+
+            // a width typed in comes back in slot 8
+            using (AddIn addIn = new AddIn())
+            {
+                for (int i = 0; i != 17; i++)
+                    addIn.Connect.set_FormulaParameters(i == 8 ? "5" : "", i);
+                addIn.Answer("textBoxWidth=12;OK");
+                Assert.True(addIn.Connect.ShowFormatChartTypeDialog((int)FormatChartDialog.FormulaTypeType.ColoredSparkPie));
+                Assert.Equal("12", addIn.Connect.get_FormulaParameters(8));
+            }
         }
 
         [Fact]
@@ -145,6 +157,26 @@ namespace SparkLiner.Tests
                 DialogAnswers.Perform(dialog, "pictureCheckBoxDataLabelLeft");
                 Assert.True(Enabled(dialog, "textBoxDataLabelFormatString"));
                 Assert.True(Enabled(dialog, "checkBoxShowZeroBars"));
+            }
+        }
+
+        [Fact]
+        public void ACheckedPictureBoxIsFramedWholeOnAPartialRepaint()
+        {
+            using (PictureCheckBox box = new PictureCheckBox())
+            using (Bitmap bitmap = new Bitmap(40, 40))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                box.Size = new Size(40, 40);
+                box.SelectedItemRectangleColor = Color.Red;
+                box.Value = true;
+
+                // only the lower right quarter is repainted
+                typeof(PictureCheckBox).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(box, new object[] { new PaintEventArgs(graphics, new Rectangle(20, 20, 20, 20)) });
+
+                Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(2, 30).ToArgb());
+                Assert.NotEqual(Color.Red.ToArgb(), bitmap.GetPixel(22, 30).ToArgb());
             }
         }
 

@@ -54,9 +54,11 @@ namespace SparkLiner
                 mozPaneCategory.Height = 160;
             }
 
+            // Only monochrome is allowed, so the hidden checkbox is ticked for OK and double-click.
             if (this.chartFormatType_ == ChartFormatTypeType.MonochromeChart)
             {
                 this.checkBoxMonochrome.Visible = false;
+                this.checkBoxMonochrome.Checked = true;
 
                 //shrink pane height
                 mozPaneCategory.Height = 134;

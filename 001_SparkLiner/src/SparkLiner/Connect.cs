@@ -123,7 +123,8 @@ namespace SparkLiner
                     // placeholder without building a new renderer while this pass writes into
                     // cells and Excel recalculates.
                     isInRenderMode_ = true;
-                    Excel.Worksheet worksheet = (Excel.Worksheet)ExcelApplication.ActiveSheet;
+                    // A chart sheet gives null here, so no chart is drawn on it.
+                    Excel.Worksheet worksheet = ExcelApplication.ActiveSheet as Excel.Worksheet;
                     Excel.Workbook workbook = ExcelApplication.ActiveWorkbook;
                     Excel.Range chartRange;
 
@@ -295,9 +296,9 @@ namespace SparkLiner
                 CreateChartDialog dialog = new CreateChartDialog();
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
+                    Excel.XlCalculation calculation = ExcelApplication.Calculation;
                     try
                     {
-                        Excel.XlCalculation calculation = ExcelApplication.Calculation;
                         // ScreenUpdating stays on in this command because CopyPicture with
                         // xlScreen copies what is shown on screen.
                         ExcelApplication.ScreenUpdating = true;
@@ -397,17 +398,17 @@ namespace SparkLiner
                              currentRange.Worksheet.Activate();
                              currentRange.Select();
                         }
-
-                        
-                        // These settings are restored only if no COMException occurred; on an
-                        // exception the catch only logs it.
-                        ExcelApplication.Calculation = calculation;
-                        ExcelApplication.EnableEvents = true;
-                        ExcelApplication.ScreenUpdating = true;
                     }
                     catch (System.Runtime.InteropServices.COMException ex)
                     {
                         Trace.WriteLineIf(TraceEnabled, ex.ToString());
+                    }
+                    finally
+                    {
+                        // These settings are restored also when an exception occurred.
+                        ExcelApplication.Calculation = calculation;
+                        ExcelApplication.EnableEvents = true;
+                        ExcelApplication.ScreenUpdating = true;
                     }
                 }
             }
@@ -1787,13 +1788,16 @@ namespace SparkLiner
             RegistryKey rk = Registry.ClassesRoot.CreateSubKey("CLSID\\{" +
                 t.GUID.ToString().ToUpper(CultureInfo.InvariantCulture) + "}\\Programmable");
             rk.SetValue("", programId);
+            rk.Close();
 
             rk = Registry.ClassesRoot.CreateSubKey("CLSID\\{" +
                 t.GUID.ToString().ToUpper(CultureInfo.InvariantCulture) + "}\\InprocServer32");
             rk.SetValue("", Environment.SystemDirectory + "\\mscoree.dll");
+            rk.Close();
 
             rk = Registry.ClassesRoot.CreateSubKey(programId);
             rk.SetValue("", programId);
+            rk.Close();
         }
 
         /// <summary>

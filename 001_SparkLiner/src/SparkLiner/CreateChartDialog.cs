@@ -360,6 +360,10 @@ namespace SparkLiner
 			{
 				components.Dispose();
 			}
+			if(disposing && pictureBoxChartPreview.Image != null)
+			{
+				pictureBoxChartPreview.Image.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 

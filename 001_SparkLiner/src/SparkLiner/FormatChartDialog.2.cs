@@ -139,8 +139,7 @@ namespace SparkLiner
             }
             else if (formulaType_ == FormulaTypeType.ColoredSparkPie)
             {
-                // Pie slots 0 to 7 hold the eight slice colours. Slot 8, the width, is read in
-                // ReadParameters but is never written here.
+                // Pie slots 0 to 7 hold the eight slice colours, and slot 8 the width.
                 formulaParameters[0] = ToEmpty(colorPicker1.SelectedColorItem.ColorIndex.ToString());
                 formulaParameters[1] = ToEmpty(colorPicker2.SelectedColorItem.ColorIndex.ToString());
                 formulaParameters[2] = ToEmpty(colorPicker3.SelectedColorItem.ColorIndex.ToString());
@@ -149,6 +148,7 @@ namespace SparkLiner
                 formulaParameters[5] = ToEmpty(colorPicker6.SelectedColorItem.ColorIndex.ToString());
                 formulaParameters[6] = ToEmpty(colorPicker7.SelectedColorItem.ColorIndex.ToString());
                 formulaParameters[7] = ToEmpty(colorPicker8.SelectedColorItem.ColorIndex.ToString());
+                formulaParameters[8] = textBoxWidth.Text;
             }
             else if (formulaType_ == FormulaTypeType.BulletGraph)
             {

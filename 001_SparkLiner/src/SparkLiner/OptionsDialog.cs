@@ -91,6 +91,8 @@ namespace SparkLiner
 			checkBoxShowToolColorPalette.Checked = Connect.GetToolbarButtonState("Excel", "ColorPalette");
 			checkBoxShowToolRefreshMicroCharts.Checked = Connect.GetToolbarButtonState("Excel", "RefreshMicroCharts");
 			checkBoxShowToolInsertLegend.Checked = Connect.GetToolbarButtonState("Excel", "InsertLegendKeys");
+			// Loading the saved states is no change of the user's.
+			toolbarChanged = false;
 
 			// From Excel 2007 (version 12) the toolbar tab is hidden. Its checkboxes were still
 			// filled in above, and OK still writes them back.

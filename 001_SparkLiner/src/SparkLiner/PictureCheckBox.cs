@@ -56,6 +56,13 @@ namespace SparkLiner
         {
             penBorder_ = new Pen(SystemColors.ControlDarkDark, 2);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                penBorder_.Dispose();
+            base.Dispose(disposing);
+        }
         void InitializeComponent()
         {
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
@@ -91,9 +98,9 @@ namespace SparkLiner
             if (!value_) // the check rectangle is drawn only when checked.
                 return;
 
-            // The rectangle uses the clip rectangle, so a partial repaint draws it around the
-            // invalidated area, not the whole control.
-            e.Graphics.DrawRectangle(penBorder_, new Rectangle(e.ClipRectangle.X + 2, e.ClipRectangle.Y + 2, e.ClipRectangle.Width - 4, e.ClipRectangle.Height - 4));
+            // The rectangle is inset from the whole control, also when only a part of it is
+            // repainted.
+            e.Graphics.DrawRectangle(penBorder_, new Rectangle(ClientRectangle.X + 2, ClientRectangle.Y + 2, ClientRectangle.Width - 4, ClientRectangle.Height - 4));
         } 
         protected override void OnClick(EventArgs e)
         {

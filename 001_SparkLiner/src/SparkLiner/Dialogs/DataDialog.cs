@@ -148,9 +148,9 @@ namespace SparkLiner.Dialogs
 			this.stringValues = null;
 			try
 			{
-				// Splits only on '\n'; with CRLF input each line keeps a trailing '\r'. Such a
-				// line is then not "" and goes to Double.Parse rather than the empty-line branch.
-				this.stringValues = this.textBoxData.Text.Split('\n');
+				// Splits on CRLF as well as on '\n', so an empty line of a CRLF text is "" and
+				// goes to the empty-line branch.
+				this.stringValues = this.textBoxData.Text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
 			}
 			catch
 			{
@@ -229,7 +229,10 @@ namespace SparkLiner.Dialogs
 			//create bitmap
 			SparkLinerUI.Util.UpdateChartPreview(this.chartType_,this.FormulaParameters, this.Values,ref image,ref this.chartString_,ref this.colorFormatters,ref this.chartFont,null,this.NumberFormat,this.ListSeperator);
 			
+			Image previous = this.pictureBoxChartPreview.Image;
 			this.pictureBoxChartPreview.Image = image;
+			if(previous != null)
+				previous.Dispose();
 		}
 		#endregion
 

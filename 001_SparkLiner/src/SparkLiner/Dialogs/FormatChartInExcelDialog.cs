@@ -52,10 +52,10 @@ namespace SparkLiner.Dialogs
 		{
 
 			// Copies the active workbook's 56-entry palette; Excel's Colors index is 1-based, so
-			// slot i reads color i + 1. The + 100 offset is applied to every entry. This runs
-			// before base.OnLoad so the base dialog sees the palette when it loads.
+			// slot i reads color i + 1. This runs before base.OnLoad so the base dialog sees the
+			// palette when it loads.
 			for (int i = 0; i < 56; i++)
-				this.ExcelColors[i] = (int)(double)((Excel._Workbook)((Excel._Application)ExcelApplication).ActiveWorkbook).get_Colors(i + 1) + 100;
+				this.ExcelColors[i] = (int)(double)((Excel._Workbook)((Excel._Application)ExcelApplication).ActiveWorkbook).get_Colors(i + 1);
 
 			base.OnLoad(e);
 		}
@@ -105,21 +105,21 @@ namespace SparkLiner.Dialogs
 
 			try
 			{
-				//get the length of the array
-				int valuesLength = range.Columns.Count;
+				//get the length of the array: every cell, in a row or a column
+				int valuesLength = range.Count;
 				values = new double[valuesLength];
 				
 				//for each value in the range
 				for(int i=0; i<valuesLength;i++)
 				{
 					//get value and save it in the array
-					if(((Excel.Range)range[1,i+1]).Value == null)
+					if(((Excel.Range)range[i+1,Type.Missing]).Value == null)
 					{
 						values[i] = 0;
 					}
 					else
 					{
-						values[i] = (double)((Excel.Range)range[1,i+1]).Value;
+						values[i] = (double)((Excel.Range)range[i+1,Type.Missing]).Value;
 					}
 				}
 						
@@ -398,6 +398,9 @@ namespace SparkLiner.Dialogs
 			this.buttonValueScaleMin.Click += new System.EventHandler(this.buttonValueScaleMin_Click);
 			this.buttonValueScaleMax.Click += new System.EventHandler(this.buttonValueScaleMax_Click);
 			this.buttonValueScaleUnits.Click += new System.EventHandler(this.buttonValueScaleUnits_Click);
+			this.buttonBoxAxisPeriodeSparkLine.Click += new System.EventHandler(this.buttonBoxAxisPeriodeSparkLine_Click);
+			this.buttonBoxAxisPeriodeSparkColumns.Click += new System.EventHandler(this.buttonBoxAxisPeriodeSparkColumns_Click);
+			this.buttonWidth.Click += new System.EventHandler(this.buttonWidth_Click);
 		}
 		#endregion
 

@@ -85,7 +85,10 @@ namespace SparkLiner.Setup
                 // InstallAddin leaves officeVersions set to the Office 12 list after the ribbon
                 // call, so it must be reset to all versions before the config file step.
                 officeVersions = officeVersionsAll;
-                InstallConfigFile(uninstall);
+                if (!InstallConfigFile(uninstall))
+                {
+                    SetupError += (int)RegisterApplicationErrorEnum.ConfigFile;
+                }
             }
             catch (Exception)
             {
@@ -246,6 +249,7 @@ namespace SparkLiner.Setup
                         regKeyOffice.SetValue(value, k);
                         j2++;
                     }
+                    regKeyOffice.Close();
                 }
 
                 return officeVersionFilter.Count > 0;
@@ -272,6 +276,7 @@ namespace SparkLiner.Setup
             // This key must exist under the current user, yet the Excel install paths are read
             // from the local machine hive below.
             RegistryKey regKeyOffice = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Office", RegistryKeyPermissionCheck.ReadWriteSubTree, System.Security.AccessControl.RegistryRights.ExecuteKey);
+            bool installed = true;
             try
             {
                 if (regKeyOffice == null)
@@ -296,8 +301,8 @@ namespace SparkLiner.Setup
                     {
                         string officeDir = (string)o;
 
-                        // A failed copy or delete for one version is ignored so the remaining
-                        // versions are still processed.
+                        // A failed copy or delete for one version makes the method return false,
+                        // after the remaining versions are processed.
                         try
                         {
                             if (uninstall)
@@ -317,6 +322,7 @@ namespace SparkLiner.Setup
                         }
                         catch (Exception)
                         {
+                            installed = false;
                         }
                     }
 
@@ -333,7 +339,7 @@ namespace SparkLiner.Setup
             }
 
 
-            return true;
+            return installed;
         }
 
         public static bool ExcelOpen()
