@@ -101,26 +101,17 @@ namespace SparkLiner.Tests
             Assert.Equal(new SparkLineRenderer().Calculate(new double[] { 5, 30 }), down.Calculate(new double[] { 0, 10, 30 }));
 
             // a single band is placed in the range of the averaged values
-            SparkLineRenderer band = new SparkLineRenderer();
-            band.NormalBandRangeColor = 7;
-            band.LowerBoundNormalBandRange = new double[] { 10 };
-            band.UpperBoundNormalBandRange = new double[] { 20 };
-            SparkLineRenderer scaledBand = new SparkLineRenderer();
-            scaledBand.NormalBandRangeColor = 7;
-            scaledBand.LowerBoundNormalBandRange = new double[] { 10 };
-            scaledBand.UpperBoundNormalBandRange = new double[] { 20 };
-            scaledBand.ScaleFactor = -2;
-            Assert.Equal(band.Calculate(new double[] { 15, 15, 20 }), scaledBand.Calculate(new double[] { 0, 30, 10, 20, 20 }));
+            Func<int, SparkLineRenderer> band = scaleFactor => new SparkLineRenderer { NormalBandRangeColor = 7,
+                LowerBoundNormalBandRange = new double[] { 10 }, UpperBoundNormalBandRange = new double[] { 20 }, ScaleFactor = scaleFactor };
+            Assert.Equal(band(1).Calculate(new double[] { 15, 15, 20 }), band(-2).Calculate(new double[] { 0, 30, 10, 20, 20 }));
         }
 
         [Fact]
         public void ScaledAxisStripesAndRepeatedCharts()
         {
-            SparkLineRenderer renderer = new SparkLineRenderer();
-            renderer.AxisColor = 5;
-            renderer.AxisPeriod = 1;
-            renderer.ReferenceValueColor = 9;
-            renderer.ReferenceValue = new double[] { 2, 4, 6, 8 };
+            Func<double[], SparkLineRenderer> striped = references => new SparkLineRenderer { AxisColor = 5, AxisPeriod = 1,
+                ReferenceValueColor = 9, ReferenceValue = references };
+            SparkLineRenderer renderer = striped(new double[] { 2, 4, 6, 8 });
             renderer.ScaleFactor = 2;
             double[] values = { 0, 10, 0, 10 };
 
@@ -138,11 +129,7 @@ namespace SparkLiner.Tests
             renderer.ReferenceValue = new double[] { 3, 7, 1, 8 };
             renderer.ScaleFactor = 1;
             renderer.LineType = SparkLineRenderer.LineTypeValues.Points;
-            SparkLineRenderer fresh = new SparkLineRenderer();
-            fresh.AxisColor = 5;
-            fresh.AxisPeriod = 1;
-            fresh.ReferenceValueColor = 9;
-            fresh.ReferenceValue = new double[] { 3, 7, 1, 8 };
+            SparkLineRenderer fresh = striped(new double[] { 3, 7, 1, 8 });
             fresh.LineType = SparkLineRenderer.LineTypeValues.Points;
             Assert.Equal(fresh.Calculate(values), renderer.Calculate(values));
         }
