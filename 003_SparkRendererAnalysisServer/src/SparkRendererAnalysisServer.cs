@@ -52,7 +52,7 @@ namespace SparkRendererAnalysisServer
             {
                 // On failure the chart text is replaced by the message, so callers cannot tell an
                 // error from a chart by type.
-                returnValue = ex.Message.ToString();
+                returnValue = ex.Message;
             }
 
             return returnValue;
@@ -80,7 +80,7 @@ namespace SparkRendererAnalysisServer
             }
             catch (Exception ex)
             {
-                returnValue = ex.Message.ToString();
+                returnValue = ex.Message;
             }
 
             return returnValue;
