@@ -52,7 +52,7 @@ namespace SparkLiner
         private string normalBandRangeString_ = "";
         private string axisString_ = "";
         private int countOfElementsPerSamplingPoint = 1;
-        private string[] comboundElement = new string[10];
+        private string[] compoundElement = new string[10];
         private int referenceValueColor_ = -1;
         private double[] referenceValue_ = new double[1];
         private double[] values_;
@@ -75,11 +75,10 @@ namespace SparkLiner
         public SparkLineRenderer()
         {
             values_ = null;
-            double d;
-            low_ = d = 0.0;
-            min_ = d = 0.0;
-            high_ = d = 0.0;
-            max_ = d = 0.0;
+            low_ = 0.0;
+            min_ = 0.0;
+            high_ = 0.0;
+            max_ = 0.0;
             span_ = 0.0;
             lineType_ = LineTypeValues.Lines;
             // Thirty vertical positions. The axis and band runs use this many consecutive codes.
@@ -204,7 +203,7 @@ namespace SparkLiner
                 sumAdjacentSpacing = 0;
                 for (i = 0; i != unscaledValues.GetUpperBound(0); i++)
                 {
-                    sumAdjacentSpacing += Math.Abs(PositionFromValue(unscaledValues[(i) + (1)]) - PositionFromValue(unscaledValues[i]));
+                    sumAdjacentSpacing += Math.Abs(PositionFromValue(unscaledValues[i + 1]) - PositionFromValue(unscaledValues[i]));
                 }
 
                 sumAdjacentSpacing /= unscaledValues.GetUpperBound(0);
@@ -461,10 +460,10 @@ namespace SparkLiner
             int start;
             int len;
 
-            string Signs = "";
+            string signs = "";
             for (int i = 0x3afd; i != 0x3afd + elementsLength; i++)
             {
-                Signs += ((char)i).ToString();
+                signs += ((char)i).ToString();
             }
 
             if (normalBandRangeColor_ != -1)
@@ -484,10 +483,10 @@ namespace SparkLiner
                     upperBoundNormalBandRange_[pos] = max_;
 
                 // Positions are 1-based. Positions 5 and 12 give start 4 and length 8, which are
-                // the 5th to the 12th codes of Signs.
+                // the 5th to the 12th codes of signs.
                 start = PositionFromRelativeValue((lowerBoundNormalBandRange_[pos] - min_) / span_) - 1;
                 len = PositionFromRelativeValue((upperBoundNormalBandRange_[pos] - min_) / span_) - start;
-                normalBandRangeString_ = Signs.Substring(start, len);
+                normalBandRangeString_ = signs.Substring(start, len);
             }
 
             // When the band colour is -1, the earlier string is optimized again unchanged.
@@ -595,64 +594,64 @@ namespace SparkLiner
         private void PrepareOptimizeString()
         {
             int i;
-            comboundElement[0] = "";
+            compoundElement[0] = "";
             for (i = 0x3afd; i != 0x3b07; i++)
             {
-                comboundElement[0] += ((char)i).ToString();
+                compoundElement[0] += ((char)i).ToString();
             }
 
-            comboundElement[1] = "";
+            compoundElement[1] = "";
             for (i = 0x3b07; i != 0x3b11; i++)
             {
-                comboundElement[1] += ((char)i).ToString();
+                compoundElement[1] += ((char)i).ToString();
             }
 
-            comboundElement[2] = "";
+            compoundElement[2] = "";
             for (i = 0x3b11; i != 0x3b1b; i++)
             {
-                comboundElement[2] += ((char)i).ToString();
+                compoundElement[2] += ((char)i).ToString();
             }
 
-            comboundElement[3] = "";
+            compoundElement[3] = "";
             for (i = 0x3afd; i != 0x3b02; i++)
             {
-                comboundElement[3] += ((char)i).ToString();
+                compoundElement[3] += ((char)i).ToString();
             }
 
-            comboundElement[4] = "";
+            compoundElement[4] = "";
             for (i = 0x3b02; i != 0x3b07; i++)
             {
-                comboundElement[4] += ((char)i).ToString();
+                compoundElement[4] += ((char)i).ToString();
             }
 
-            comboundElement[5] = "";
+            compoundElement[5] = "";
             for (i = 0x3b07; i != 0x3b0c; i++)
             {
-                comboundElement[5] += ((char)i).ToString();
+                compoundElement[5] += ((char)i).ToString();
             }
 
-            comboundElement[6] = "";
+            compoundElement[6] = "";
             for (i = 0x3b0c; i != 0x3b11; i++)
             {
-                comboundElement[6] += ((char)i).ToString();
+                compoundElement[6] += ((char)i).ToString();
             }
 
-            comboundElement[7] = "";
+            compoundElement[7] = "";
             for (i = 0x3b11; i != 0x3b16; i++)
             {
-                comboundElement[7] += ((char)i).ToString();
+                compoundElement[7] += ((char)i).ToString();
             }
 
-            comboundElement[8] = "";
+            compoundElement[8] = "";
             for (i = 0x3b16; i != 0x3b1b; i++)
             {
-                comboundElement[8] += ((char)i).ToString();
+                compoundElement[8] += ((char)i).ToString();
             }
 
-            comboundElement[9] = "";
+            compoundElement[9] = "";
             for (i = 0x3afd; i != 0x3b1b; i++)
             {
-                comboundElement[9] += ((char)i).ToString();
+                compoundElement[9] += ((char)i).ToString();
             }
         }
 
@@ -662,20 +661,20 @@ namespace SparkLiner
         /// one glyph instead of several. A run that is not aligned to these groups stays as
         /// separate glyphs.
         /// </summary>
-        private void OptimizeString(ref string string_)
+        private void OptimizeString(ref string text)
         {
-            StringBuilder sb = new StringBuilder(string_);
-            sb.Replace(comboundElement[9], '㬤'.ToString());
-            sb.Replace(comboundElement[0], '㬥'.ToString());
-            sb.Replace(comboundElement[1], '㬦'.ToString());
-            sb.Replace(comboundElement[2], '㬧'.ToString());
-            sb.Replace(comboundElement[3], '㬨'.ToString());
-            sb.Replace(comboundElement[4], '㬩'.ToString());
-            sb.Replace(comboundElement[5], '㬪'.ToString());
-            sb.Replace(comboundElement[6], '㬫'.ToString());
-            sb.Replace(comboundElement[7], '㬬'.ToString());
-            sb.Replace(comboundElement[8], '㬭'.ToString());
-            string_ = sb.ToString();
+            StringBuilder sb = new StringBuilder(text);
+            sb.Replace(compoundElement[9], "㬤");
+            sb.Replace(compoundElement[0], "㬥");
+            sb.Replace(compoundElement[1], "㬦");
+            sb.Replace(compoundElement[2], "㬧");
+            sb.Replace(compoundElement[3], "㬨");
+            sb.Replace(compoundElement[4], "㬩");
+            sb.Replace(compoundElement[5], "㬪");
+            sb.Replace(compoundElement[6], "㬫");
+            sb.Replace(compoundElement[7], "㬬");
+            sb.Replace(compoundElement[8], "㬭");
+            text = sb.ToString();
         }
 
         /// <summary>
@@ -689,8 +688,8 @@ namespace SparkLiner
             formatterList.Clear();
             int i;
             bool isScalePos;
-            int initialCode, finalCode;
-            bool min = false, max = false;
+            int start, length;
+            bool lowMarked = false, highMarked = false;
 
             values_ = values;
             // Scaling replaces these settings; they are set back after drawing, for the next call.
@@ -758,27 +757,27 @@ namespace SparkLiner
                 {
                     // Formatters take a 1-based start and a length. With sb.Length 4 and two
                     // glyphs appended, this gives start 5 and length 2.
-                    initialCode = sb.Length + 1;
+                    start = sb.Length + 1;
                     sb.Append(axisString_);
-                    finalCode = (sb.Length - initialCode + 1);
-                    formatterList.Add(new StringFormatter(initialCode, finalCode, axisColor_, FontName));
+                    length = (sb.Length - start + 1);
+                    formatterList.Add(new StringFormatter(start, length, axisColor_, FontName));
                 }
 
                 // A flat range has no span to place a band in.
                 if (normalBandRangeColor_ != -1 && valueRangeType_ != ValueRangeType.FlatRange)
                 {
-                    bool flag = true;
+                    bool bandCalculated = true;
                     if (hasBoundArray)
                     {
-                        flag = CalculateNormalBandRange(i);
+                        bandCalculated = CalculateNormalBandRange(i);
                     }
 
-                    if (flag)
+                    if (bandCalculated)
                     {
-                        initialCode = sb.Length + 1;
+                        start = sb.Length + 1;
                         sb.Append(normalBandRangeString_);
-                        finalCode = (sb.Length - initialCode + 1);
-                        formatterList.Add(new StringFormatter(initialCode, finalCode, normalBandRangeColor_, FontName));
+                        length = (sb.Length - start + 1);
+                        formatterList.Add(new StringFormatter(start, length, normalBandRangeColor_, FontName));
                     }
                 }
 
@@ -786,46 +785,45 @@ namespace SparkLiner
                 if (referenceValueColor_ != -1 && valueRangeType_ != SparkFormattedRenderer.ValueRangeType.FlatRange
                     && reference <= max_ && reference >= min_)
                 {
-                    initialCode = sb.Length + 1;
-                    long referenceValue = ReferenceLineCodeFromPosition(PositionFromRelativeValue((reference - min_) / span_));
-                    sb.Append(ElementFromCode(referenceValue));
+                    start = sb.Length + 1;
+                    sb.Append(ElementFromCode(ReferenceLineCodeFromPosition(PositionFromRelativeValue((reference - min_) / span_))));
 
-                    finalCode = (sb.Length - initialCode + 1);
-                    formatterList.Add(new StringFormatter(initialCode, finalCode, referenceValueColor_, FontName));
+                    length = (sb.Length - start + 1);
+                    formatterList.Add(new StringFormatter(start, length, referenceValueColor_, FontName));
                 }
 
                 // Each sample gets at most one marker, in this priority: open on the first sample,
-                // then the first low, then the first high, then a plain point. The min and max
-                // flags keep low and high to a single mark each.
+                // then the first low, then the first high, then a plain point. The lowMarked and
+                // highMarked flags keep low and high to a single mark each.
                 if (i == 0 && openColor_ != -1)
                 {
-                    initialCode = sb.Length + 1;
+                    start = sb.Length + 1;
                     sb.Append(PointElementFromValue(values_[i]));
-                    finalCode = (sb.Length - initialCode + 1);
-                    formatterList.Add(new StringFormatter(initialCode, finalCode, openColor_, FontName));
+                    length = (sb.Length - start + 1);
+                    formatterList.Add(new StringFormatter(start, length, openColor_, FontName));
                 }
-                else if (!min && values_[i] == low_ && lowColor_ != -1)
+                else if (!lowMarked && values_[i] == low_ && lowColor_ != -1)
                 {
-                    min = true;
-                    initialCode = sb.Length + 1;
+                    lowMarked = true;
+                    start = sb.Length + 1;
                     sb.Append(PointElementFromValue(values_[i]));
-                    finalCode = (sb.Length - initialCode + 1);
-                    formatterList.Add(new StringFormatter(initialCode, finalCode, lowColor_, FontName));
+                    length = (sb.Length - start + 1);
+                    formatterList.Add(new StringFormatter(start, length, lowColor_, FontName));
                 }
-                else if (!max && values_[i] == high_ && highColor_ != -1)
+                else if (!highMarked && values_[i] == high_ && highColor_ != -1)
                 {
-                    max = true;
-                    initialCode = sb.Length + 1;
+                    highMarked = true;
+                    start = sb.Length + 1;
                     sb.Append(PointElementFromValue(values_[i]));
-                    finalCode = (sb.Length - initialCode + 1);
-                    formatterList.Add(new StringFormatter(initialCode, finalCode, highColor_, FontName));
+                    length = (sb.Length - start + 1);
+                    formatterList.Add(new StringFormatter(start, length, highColor_, FontName));
                 }
                 else if (pointColor_ != -1 && isScalePos && (lineType_ == LineTypeValues.Points || lineType_ == LineTypeValues.PointsAndLines))
                 {
-                    initialCode = sb.Length + 1;
+                    start = sb.Length + 1;
                     sb.Append(PointElementFromValue(values_[i]));
-                    finalCode = (sb.Length - initialCode + 1);
-                    formatterList.Add(new StringFormatter(initialCode, finalCode, pointColor_, FontName));
+                    length = (sb.Length - start + 1);
+                    formatterList.Add(new StringFormatter(start, length, pointColor_, FontName));
                 }
                 else if (isScalePos && (lineType_ == LineTypeValues.Points || lineType_ == LineTypeValues.PointsAndLines))
                 {
@@ -834,14 +832,14 @@ namespace SparkLiner
 
                 if (lineColor_ != -1 && (lineType_ == LineTypeValues.Lines || lineType_ == LineTypeValues.PointsAndLines))
                 {
-                    initialCode = sb.Length + 1;
-                    sb.Append(LineElementFromValuePair(values_[i], values_[(i) + (1)]));
-                    finalCode = (sb.Length - initialCode + 1);
-                    formatterList.Add(new StringFormatter(initialCode, finalCode, lineColor_, FontName));
+                    start = sb.Length + 1;
+                    sb.Append(LineElementFromValuePair(values_[i], values_[i + 1]));
+                    length = (sb.Length - start + 1);
+                    formatterList.Add(new StringFormatter(start, length, lineColor_, FontName));
                 }
                 else if (lineType_ == LineTypeValues.Lines || lineType_ == LineTypeValues.PointsAndLines)
                 {
-                    sb.Append(LineElementFromValuePair(values_[i], values_[(i) + (1)]));
+                    sb.Append(LineElementFromValuePair(values_[i], values_[i + 1]));
                 }
 
                 // In Points mode, SingleWidth separates points because there are no line glyphs
@@ -862,33 +860,33 @@ namespace SparkLiner
 
             if (closeColor_ != -1)
             {
-                initialCode = sb.Length + 1;
+                start = sb.Length + 1;
                 sb.Append(PointElementFromValue(values_[i]));
-                finalCode = (sb.Length - initialCode + 1);
-                formatterList.Add(new StringFormatter(initialCode, finalCode, closeColor_, FontName));
+                length = (sb.Length - start + 1);
+                formatterList.Add(new StringFormatter(start, length, closeColor_, FontName));
             }
-            else if (!min && values_[i] == low_ && lowColor_ != -1)
+            else if (!lowMarked && values_[i] == low_ && lowColor_ != -1)
             {
-                min = true;
-                initialCode = sb.Length + 1;
+                lowMarked = true;
+                start = sb.Length + 1;
                 sb.Append(PointElementFromValue(values_[i]));
-                finalCode = (sb.Length - initialCode + 1);
-                formatterList.Add(new StringFormatter(initialCode, finalCode, lowColor_, FontName));
+                length = (sb.Length - start + 1);
+                formatterList.Add(new StringFormatter(start, length, lowColor_, FontName));
             }
-            else if (!max && values_[i] == high_ && highColor_ != -1)
+            else if (!highMarked && values_[i] == high_ && highColor_ != -1)
             {
-                max = true;
-                initialCode = sb.Length + 1;
+                highMarked = true;
+                start = sb.Length + 1;
                 sb.Append(PointElementFromValue(values_[i]));
-                finalCode = (sb.Length - initialCode + 1);
-                formatterList.Add(new StringFormatter(initialCode, finalCode, highColor_, FontName));
+                length = (sb.Length - start + 1);
+                formatterList.Add(new StringFormatter(start, length, highColor_, FontName));
             }
             else if (pointColor_ != -1 && (lineType_ == LineTypeValues.Points || lineType_ == LineTypeValues.PointsAndLines))
             {
-                initialCode = sb.Length + 1;
+                start = sb.Length + 1;
                 sb.Append(PointElementFromValue(values_[i]));
-                finalCode = (sb.Length - initialCode + 1);
-                formatterList.Add(new StringFormatter(initialCode, finalCode, pointColor_, FontName));
+                length = (sb.Length - start + 1);
+                formatterList.Add(new StringFormatter(start, length, pointColor_, FontName));
             }
             else if (lineType_ == LineTypeValues.Points || lineType_ == LineTypeValues.PointsAndLines)
             {
