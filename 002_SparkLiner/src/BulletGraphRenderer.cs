@@ -107,20 +107,15 @@ namespace SparkLiner
       
         private void CalculateMetrics()
         {
-            min_ = (double)qualitativeRanges_[0];
-            max_ = (double)qualitativeRanges_[0];
+            min_ = qualitativeRanges_[0];
+            max_ = qualitativeRanges_[0];
             sum_ = 0.0;
-
-            for ( int i=0 ; i != qualitativeRanges_.GetUpperBound(0) + 1; i++ )
-            {
-                qualitativeRanges_[i] = (double)qualitativeRanges_[i];
-            }
 
             for ( int i=0 ; i != qualitativeRanges_.GetUpperBound(0) + 1 ; i++ )
             {
-                if ( (double)qualitativeRanges_[i] < min_) min_ = (double)qualitativeRanges_[i];
-                if ( (double)qualitativeRanges_[i] > max_) max_ = (double)qualitativeRanges_[i];
-                sum_+= (double)qualitativeRanges_[i];
+                if ( qualitativeRanges_[i] < min_) min_ = qualitativeRanges_[i];
+                if ( qualitativeRanges_[i] > max_) max_ = qualitativeRanges_[i];
+                sum_+= qualitativeRanges_[i];
             }
             low_ = min_;
             high_ = max_;
@@ -135,7 +130,7 @@ namespace SparkLiner
             for ( int i = 1; i != qualitativeRanges_.GetUpperBound(0)+1 ; i++ )
             {
                 qualitativeRangesScaled_[i-1] =
-                    ( (double)qualitativeRanges_[i] - (double)qualitativeRanges_[i-1]) / (max_-min_);
+                    ( qualitativeRanges_[i] - qualitativeRanges_[i-1]) / (max_-min_);
             }
         }
 
@@ -173,7 +168,7 @@ namespace SparkLiner
             {
                 // Truncated, so a share of 0.3 at Width 20 gives 6 cells, and the bands can add up
                 // to fewer than Width cells.
-                width = (int)((double)qualitativeRangesScaled_[i]*this.width);
+                width = (int)(qualitativeRangesScaled_[i]*this.width);
                 if ( width <= 0 ) { continue; }
 
                 // progress counts cells drawn so far. Every branch advances it by one, and branch
@@ -190,7 +185,6 @@ namespace SparkLiner
                         fromIndex = chartString.Length + 1;
                         chartString.Append("c");
                         lengthIndex = chartString.Length - fromIndex + 1;
-                        color = colors[i%5];
                         formatterList.Add(new StringFormatter(fromIndex, lengthIndex, referenceValueColor_, FontName));
                     }
                     else if ( bulletGraphType_ == BulletGraphTypeType.PerformanceDot && performanceColor_ != -1
@@ -223,10 +217,10 @@ namespace SparkLiner
                         lengthIndex = chartString.Length - fromIndex + 1;
                         if ( projectionColor_ != -1 ) { formatterList.Add(new StringFormatter(fromIndex, lengthIndex,projectionColor_, FontName)); }
                     }
-                    else if ( (int)bulletGraphType_== (int)BulletGraphTypeType.PerformanceBar 
+                    else if ( bulletGraphType_ == BulletGraphTypeType.PerformanceBar 
                         && performanceColor_ != -1 && projectionColor_ != -1
-                        && (double)progress/(double)this.width>(performanceValue_-min_)/(max_-min_)
-                        && (double)progress/(double)this.width<=(ProjectionValue-min_)/(max_-min_) )
+                        && (double)progress/this.width>(performanceValue_-min_)/(max_-min_)
+                        && (double)progress/this.width<=(ProjectionValue-min_)/(max_-min_) )
                     {
                         progress += step;
                         fromIndex = chartString.Length + 1;
@@ -239,9 +233,9 @@ namespace SparkLiner
                         lengthIndex = chartString.Length - fromIndex + 1;
                         { formatterList.Add(new StringFormatter(fromIndex, lengthIndex,projectionColor_, FontName)); }
                     }
-                    else if ( (int)bulletGraphType_ == (int)BulletGraphTypeType.PerformanceBar
+                    else if ( bulletGraphType_ == BulletGraphTypeType.PerformanceBar
                         && performanceColor_ != -1
-                        && (double)progress/(double)this.width<=(performanceValue_-min_)/(max_-min_) )
+                        && (double)progress/this.width<=(performanceValue_-min_)/(max_-min_) )
                     {
                         progress += step;
                         fromIndex = chartString.Length + 1;

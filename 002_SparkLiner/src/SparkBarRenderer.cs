@@ -57,8 +57,8 @@ namespace SparkLiner
 		private void CalculateMetrics()
 		{
 			// An empty array throws IndexOutOfRangeException here.
-			min_ = (double)values_[0];
-			max_ = (double)values_[0];
+			min_ = values_[0];
+			max_ = values_[0];
 			sum_ = 0;
 
 			//	work around different sign possibilities
@@ -71,12 +71,12 @@ namespace SparkLiner
 
 			for(int i = 0; i != (values_.GetUpperBound(0) + 1); ++i)
 			{
-				if((double)values_[i] < min_)
-					min_ = (double)values_[i];
-				if((double)values_[i] > max_)
-					max_ = (double)values_[i];
+				if(values_[i] < min_)
+					min_ = values_[i];
+				if(values_[i] > max_)
+					max_ = values_[i];
 
-				sum_ += (double)values_[i];
+				sum_ += values_[i];
 			}
 			low_ = min_;
 			high_ = max_;
@@ -89,7 +89,7 @@ namespace SparkLiner
 		{
 			for(int i = 0; i != (values_.GetUpperBound(0) + 1); ++i)
 			{
-				scaledValues_[i] = (double)values_[i] / (double)sum_;
+				scaledValues_[i] = values_[i] / sum_;
 			}
 		}
 
@@ -101,7 +101,6 @@ namespace SparkLiner
 		/// <returns>The Unicode string with charts to represent the numbers</returns>
 		public string Calculate(double[] values)
 		{
-			int		barStretch;
 			int		textStart, textLength, colorCode;
 			int		n = 0;
 			StringBuilder stringBuilder = new StringBuilder();
@@ -193,7 +192,7 @@ namespace SparkLiner
 						}
 						else
 						{
-							for(int j = 0; j != (int)((double)scaledValues_[i] * width); ++j)
+							for(int j = 0; j != (int)(scaledValues_[i] * width); ++j)
 							{
 								++n;
 								stringBuilder.Append("c");
