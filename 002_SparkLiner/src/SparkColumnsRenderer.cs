@@ -116,7 +116,6 @@ namespace SparkLiner
         public SparkColumnsRenderer()
         {
             values_ = null;
-            elementsLength = 0;
 
             low_ = min_ = 0;
             high_ = max_ = 0;
@@ -198,17 +197,17 @@ namespace SparkLiner
         private void OptimizeString()
         {
             // Elements has 30 characters; the 10- and 5-character groups below split it evenly.
-            stringBuilder.Replace(Elements, '✐'.ToString());
-            stringBuilder.Replace("abcdefghij", '✑'.ToString());
-            stringBuilder.Replace("klmnopqrst", '✒'.ToString());
-            stringBuilder.Replace("uvwxyz{|}~", '✓'.ToString());
+            stringBuilder.Replace(Elements, "✐");
+            stringBuilder.Replace("abcdefghij", "✑");
+            stringBuilder.Replace("klmnopqrst", "✒");
+            stringBuilder.Replace("uvwxyz{|}~", "✓");
 
-            stringBuilder.Replace("abcde", '✔'.ToString());
-            stringBuilder.Replace("fghij", '✕'.ToString());
-            stringBuilder.Replace("klmno", '✖'.ToString());
-            stringBuilder.Replace("pqrst", '✗'.ToString());
-            stringBuilder.Replace("uvwxy", '✘'.ToString());
-            stringBuilder.Replace("z{|}~", '✙'.ToString());
+            stringBuilder.Replace("abcde", "✔");
+            stringBuilder.Replace("fghij", "✕");
+            stringBuilder.Replace("klmno", "✖");
+            stringBuilder.Replace("pqrst", "✗");
+            stringBuilder.Replace("uvwxy", "✘");
+            stringBuilder.Replace("z{|}~", "✙");
         }
 
         string CalculateColumnElements(double value)
@@ -252,9 +251,7 @@ namespace SparkLiner
                         pos1 = PositionFromRelativeValue(-min_ / span_) - 1;
                         pos2 = PositionFromRelativeValue(-value / span_) - 1;
 
-                        int b0 = pos1 - pos2 + 1;
-
-                        return Elements.Substring(b0 - 1, pos2);
+                        return Elements.Substring(pos1 - pos2, pos2);
                     }
             }
             return "";
@@ -292,11 +289,6 @@ namespace SparkLiner
             // either per column or from element 0 depending on that flag. An empty values array
             // fails here, since the metrics read element 0.
             CalculateMetrics();
-
-            if (!(referenceValue_.GetUpperBound(0) != 0 && referenceValue_.GetUpperBound(0) == values_.GetUpperBound(0)))
-            {
-                hasReferenceArray = false;
-            }
 
             bool isLowColored = false;
             bool isHighColored = false;
@@ -358,7 +350,7 @@ namespace SparkLiner
                 }
                 // The reference mark is drawn only when its value lies inside the widened range,
                 // and it gets its own formatter after the column's.
-                if (referenceValueColor_ != -1 && (int)valueRangeType_ != 0 && refValue <= max_ && refValue >= min_)
+                if (referenceValueColor_ != -1 && valueRangeType_ != ValueRangeType.FlatRange && refValue <= max_ && refValue >= min_)
                 {
                     pos = stringBuilder.Length + 1;
                     stringBuilder.Append(ElementFromCode(ReferenceLineCodeFromPosition(PositionFromRelativeValue((refValue - min_) / span_))));
