@@ -19,7 +19,8 @@ namespace SparkLiner
         }
 
         /// <summary>
-        /// Most qualitative ranges a bullet graph accepts; more makes Calculate throw.
+        /// Largest chart a renderer accepts: the most values of a bar, ranges of a bullet graph or
+        /// characters of a line or column chart; more makes Calculate throw.
         /// </summary>
         private static int maxChartSize = 1014;
         public static int MaxChartSize 
