@@ -175,7 +175,7 @@ namespace SparkLiner
                                 // matching SparkRenderer.MaxChartSize set to 1024 in Init; a cell
                                 // then shows a marker instead of a cut-off chart.
                                 if (keyValue.Value.ChartString.Length >= 1024)
-                                    chartRange.Value2 = "#";
+                                    chartRange.Value2 = SparkRenderer.Error;
                                 else
                                    chartRange.Value2 = keyValue.Value.ChartString;
 
@@ -192,22 +192,22 @@ namespace SparkLiner
                             switch (keyValue.Value.GetType().ToString())
                             {
                                 case "SparkLiner.SparkLineRenderer":
-                                    chartRange.Font.Name = "Micro Line Charts";
+                                    chartRange.Font.Name = SparkLineRenderer.FontName;
                                     break;
                                 case "SparkLiner.SparkColumnsRenderer":
-                                    chartRange.Font.Name = "Micro Column Charts";
+                                    chartRange.Font.Name = SparkColumnsRenderer.FontName;
                                     break;
                                 case "SparkLiner.SparkBarRenderer":
-                                    chartRange.Font.Name = "Micro Bar Charts";
+                                    chartRange.Font.Name = SparkBarRenderer.FontName;
                                     break;
                                 case "SparkLiner.BulletGraphRenderer":
-                                    chartRange.Font.Name = "Micro Bar Charts";
+                                    chartRange.Font.Name = BulletGraphRenderer.FontName;
                                     break;
                                 case "SparkLiner.SparkPieRenderer":
-                                    chartRange.Font.Name = "Micro Pie Charts";
+                                    chartRange.Font.Name = SparkPieRenderer.FontName;
                                     break;
                                 case "SparkLiner.SparkWinLoseRenderer":
-                                    chartRange.Font.Name = "Micro WinLose Charts";
+                                    chartRange.Font.Name = SparkWinLoseRenderer.FontName;
                                     break;
                             }
 
@@ -1150,7 +1150,7 @@ namespace SparkLiner
             SparkLineRenderer lineRenderer = new SparkLineRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
             
             lineRenderer.ChartAddress = chartAddressString;
             lineRenderer.FormulaAddress = chartAddressString;
@@ -1178,7 +1178,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
         }
 
@@ -1194,7 +1194,7 @@ namespace SparkLiner
             SparkColumnsRenderer columnsRenderer = new SparkColumnsRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
 
             columnsRenderer.ChartAddress = chartAddressString;
             columnsRenderer.FormulaAddress = chartAddressString;
@@ -1220,7 +1220,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
         }
 
@@ -1232,7 +1232,7 @@ namespace SparkLiner
             SparkWinLoseRenderer winLoseRenderer = new SparkWinLoseRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
             
             winLoseRenderer.Monochrome = true;
             winLoseRenderer.ChartAddress = chartAddressString;
@@ -1252,7 +1252,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
         }
 
@@ -1289,7 +1289,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
         }
 
@@ -1324,7 +1324,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
         }
 
@@ -1366,11 +1366,11 @@ namespace SparkLiner
             SparkColumnsRenderer columnsRenderer = new SparkColumnsRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
 
             double[] valuesReferenceValue;
             if (!ValueListStringToDoubleArray(out valuesReferenceValue, referenceValueList))
-                return "#";
+                return SparkRenderer.Error;
 
             columnsRenderer.BarColor = colorBars;
             columnsRenderer.BarColorNegativeValues = colorNegativeBars;
@@ -1403,7 +1403,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
             // Calculated is set only after Calculate succeeds, so a failed chart is never
             // registered and the old renderer for that address stays in place.
@@ -1456,16 +1456,16 @@ namespace SparkLiner
             SparkLineRenderer lRenderer = new SparkLineRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
             double[] valuesLowerBound;
             if (!ValueListStringToDoubleArray(out valuesLowerBound, lowerBoundNormalBandRangeList))
-                return "#";
+                return SparkRenderer.Error;
             double[] valuesUpperBound;
             if (!ValueListStringToDoubleArray(out valuesUpperBound, upperBoundNormalBandRangeList))
-                return "#";
+                return SparkRenderer.Error;
             double[] valuesReferenceValue;
             if (!ValueListStringToDoubleArray(out valuesReferenceValue, referenceValueList))
-                return "#";
+                return SparkRenderer.Error;
 
             lRenderer.LineColor = colorLine;
             lRenderer.PointColor = colorPoint;
@@ -1499,7 +1499,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
 
             lRenderer.Calculated = true;
@@ -1535,7 +1535,7 @@ namespace SparkLiner
             SparkWinLoseRenderer winLoseRenderer = new SparkWinLoseRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
 
             winLoseRenderer.WinWhiskerColor = colorWinWhisker;
             winLoseRenderer.LoseWhiskerColor = colorLoseWhisker;
@@ -1549,7 +1549,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
 
             winLoseRenderer.Calculated = true;
@@ -1597,7 +1597,7 @@ namespace SparkLiner
             SparkBarRenderer barRenderer = new SparkBarRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
 
             barRenderer.Colors[0] = color1;
             barRenderer.Colors[1] = color2;
@@ -1623,7 +1623,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
 
             barRenderer.Calculated = true;
@@ -1674,11 +1674,11 @@ namespace SparkLiner
             BulletGraphRenderer barRenderer = new BulletGraphRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
 
             double[] qr;
             if (!ValueListStringToDoubleArray(out qr, qualitativeRangesList))
-                return "#";
+                return SparkRenderer.Error;
 
             barRenderer.Colors[0] = color1;
             barRenderer.Colors[1] = color2;
@@ -1702,7 +1702,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
 
             barRenderer.Calculated = true;
@@ -1743,7 +1743,7 @@ namespace SparkLiner
             SparkPieRenderer pieRenderer = new SparkPieRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
-                return "#";
+                return SparkRenderer.Error;
 
             pieRenderer.FormulaAddress = callerAddress;
             pieRenderer.ChartAddress = chartAddressString;
@@ -1761,7 +1761,7 @@ namespace SparkLiner
             }
             catch (IndexOutOfRangeException)
             {
-                return "#";
+                return SparkRenderer.Error;
             }
 
             pieRenderer.Calculated = true;
