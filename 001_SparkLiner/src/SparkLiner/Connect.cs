@@ -1156,11 +1156,10 @@ namespace SparkLiner
             lineRenderer.FormulaAddress = chartAddressString;
             lineRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = lineRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = lineRenderer;
             else
-                Connect.FormattedRenderers.Add(address, lineRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, lineRenderer);
             Connect.FormattedRenderersDirty = true;
 
 
@@ -1200,11 +1199,10 @@ namespace SparkLiner
             columnsRenderer.FormulaAddress = chartAddressString;
             columnsRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = columnsRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = columnsRenderer;
             else
-                Connect.FormattedRenderers.Add(address, columnsRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, columnsRenderer);
             Connect.FormattedRenderersDirty = true;
 
 
@@ -1239,11 +1237,10 @@ namespace SparkLiner
             winLoseRenderer.FormulaAddress = chartAddressString;
             winLoseRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = winLoseRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = winLoseRenderer;
             else
-                Connect.FormattedRenderers.Add(address, winLoseRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, winLoseRenderer);
             Connect.FormattedRenderersDirty = true;
 
             try
@@ -1275,11 +1272,10 @@ namespace SparkLiner
             pieRenderer.FormulaAddress = chartAddressString;
             pieRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = pieRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = pieRenderer;
             else
-                Connect.FormattedRenderers.Add(address, pieRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, pieRenderer);
             Connect.FormattedRenderersDirty = true;
 
 
@@ -1311,11 +1307,10 @@ namespace SparkLiner
             barRenderer.FormulaAddress = chartAddressString;
             barRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = barRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = barRenderer;
             else
-                Connect.FormattedRenderers.Add(address, barRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, barRenderer);
             Connect.FormattedRenderersDirty = true;
 
             try
@@ -1409,11 +1404,10 @@ namespace SparkLiner
             // registered and the old renderer for that address stays in place.
             columnsRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = columnsRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = columnsRenderer;
             else
-                Connect.FormattedRenderers.Add(address, columnsRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, columnsRenderer);
             Connect.FormattedRenderersDirty = true;
 
             return "{CMicroColumns}";
@@ -1504,11 +1498,10 @@ namespace SparkLiner
 
             lRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = lRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = lRenderer;
             else
-                Connect.FormattedRenderers.Add(address, lRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, lRenderer);
             Connect.FormattedRenderersDirty = true;
 
             return "{CMicroLine}";
@@ -1554,11 +1547,10 @@ namespace SparkLiner
 
             winLoseRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = winLoseRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = winLoseRenderer;
             else
-                Connect.FormattedRenderers.Add(address, winLoseRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, winLoseRenderer);
             Connect.FormattedRenderersDirty = true;
 
             return "{CMicroWinLose}";
@@ -1628,11 +1620,10 @@ namespace SparkLiner
 
             barRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = barRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = barRenderer;
             else
-                Connect.FormattedRenderers.Add(address, barRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, barRenderer);
             Connect.FormattedRenderersDirty = true;
 
             return "{CMicroBar}";
@@ -1707,11 +1698,10 @@ namespace SparkLiner
 
             barRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = barRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = barRenderer;
             else
-                Connect.FormattedRenderers.Add(address, barRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, barRenderer);
             Connect.FormattedRenderersDirty = true;
 
             return "{BulletGraph}";
@@ -1766,11 +1756,10 @@ namespace SparkLiner
 
             pieRenderer.Calculated = true;
 
-            string address = chartAddressString;
-            if (Connect.FormattedRenderers.ContainsKey(address))
-                Connect.FormattedRenderers[address] = pieRenderer;
+            if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
+                Connect.FormattedRenderers[chartAddressString] = pieRenderer;
             else
-                Connect.FormattedRenderers.Add(address, pieRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, pieRenderer);
             Connect.FormattedRenderersDirty = true;
 
             return "{CMicroPie}";
