@@ -1662,46 +1662,46 @@ namespace SparkLiner
             if (Connect.EditionType == ChooseEditionDialog.EditionType.Basic)
                 return "{Only in Professional Edition}";
 
-            BulletGraphRenderer barRenderer = new BulletGraphRenderer();
+            BulletGraphRenderer bulletGraphRenderer = new BulletGraphRenderer();
             double[] values;
             if (!ValueListStringToDoubleArray(out values, valueList))
                 return SparkRenderer.Error;
 
-            double[] qr;
-            if (!ValueListStringToDoubleArray(out qr, qualitativeRangesList))
+            double[] qualitativeRanges;
+            if (!ValueListStringToDoubleArray(out qualitativeRanges, qualitativeRangesList))
                 return SparkRenderer.Error;
 
-            barRenderer.Colors[0] = color1;
-            barRenderer.Colors[1] = color2;
-            barRenderer.Colors[2] = color3;
-            barRenderer.Colors[3] = color4;
-            barRenderer.Colors[4] = color5;
-            barRenderer.QualitativeRanges = qr;
-            barRenderer.PerformanceColor = performanceColor;
-            barRenderer.BulletGraphType = (BulletGraphRenderer.BulletGraphTypeType)bulletGraphType;
-            barRenderer.ReferenceValue = referenceValue;
-            barRenderer.ReferenceValueColor = referenceValueColor;
-            barRenderer.ProjectionValue = projectionValue;
-            barRenderer.ProjectionColor = projectionColor;
-            barRenderer.Width = width;
+            bulletGraphRenderer.Colors[0] = color1;
+            bulletGraphRenderer.Colors[1] = color2;
+            bulletGraphRenderer.Colors[2] = color3;
+            bulletGraphRenderer.Colors[3] = color4;
+            bulletGraphRenderer.Colors[4] = color5;
+            bulletGraphRenderer.QualitativeRanges = qualitativeRanges;
+            bulletGraphRenderer.PerformanceColor = performanceColor;
+            bulletGraphRenderer.BulletGraphType = (BulletGraphRenderer.BulletGraphTypeType)bulletGraphType;
+            bulletGraphRenderer.ReferenceValue = referenceValue;
+            bulletGraphRenderer.ReferenceValueColor = referenceValueColor;
+            bulletGraphRenderer.ProjectionValue = projectionValue;
+            bulletGraphRenderer.ProjectionColor = projectionColor;
+            bulletGraphRenderer.Width = width;
 
-            barRenderer.FormulaAddress = callerAddress;
-            barRenderer.ChartAddress = chartAddressString;
+            bulletGraphRenderer.FormulaAddress = callerAddress;
+            bulletGraphRenderer.ChartAddress = chartAddressString;
             try
             {
-                barRenderer.Calculate(values[0]);
+                bulletGraphRenderer.Calculate(values[0]);
             }
             catch (IndexOutOfRangeException)
             {
                 return SparkRenderer.Error;
             }
 
-            barRenderer.Calculated = true;
+            bulletGraphRenderer.Calculated = true;
 
             if (Connect.FormattedRenderers.ContainsKey(chartAddressString))
-                Connect.FormattedRenderers[chartAddressString] = barRenderer;
+                Connect.FormattedRenderers[chartAddressString] = bulletGraphRenderer;
             else
-                Connect.FormattedRenderers.Add(chartAddressString, barRenderer);
+                Connect.FormattedRenderers.Add(chartAddressString, bulletGraphRenderer);
             Connect.FormattedRenderersDirty = true;
 
             return "{BulletGraph}";
