@@ -117,7 +117,7 @@ namespace SparkLiner
                 foreach (KeyValuePair<string, SparkFormattedRenderer> keyValue in formattedRenderers)
                 {
                     ExcelApplication.StatusBar =
-                        "Calculate MicroCharts: " + string.Format("{0:0.0%}", ((double)count /(double)maxCount));
+                        "Calculate MicroCharts: " + string.Format("{0:0.0%}", ((double)count / maxCount));
 
                     // The render flag makes the colored chart formulas return their fixed
                     // placeholder without building a new renderer while this pass writes into
@@ -618,17 +618,16 @@ namespace SparkLiner
                 }
                 // The tutorial is shown by default; only a stored OpenTutorialOnStartup value
                 // other than 1 turns it off.
-                bool flag = true;
+                bool openTutorial = true;
                 RegistryKey subKey = Registry.CurrentUser.CreateSubKey(string.Concat("Software\\MeldeTra Systems\\", "MicroCharts", "\\", "1.0.0", @"\Tutorial"));
                 try
                 {
-                    object temp = null;
-                    temp = subKey.GetValue("OpenTutorialOnStartup");
-                    if (temp != null)
+                    object value = subKey.GetValue("OpenTutorialOnStartup");
+                    if (value != null)
                     {
                         // The value is expected as a DWORD; any other stored type fails the cast,
                         // is logged, and keeps the default.
-                        flag = (int)temp == 1;
+                        openTutorial = (int)value == 1;
                     }
                 }
                 catch (Exception ex)
@@ -640,7 +639,7 @@ namespace SparkLiner
                     subKey.Close();
                 }
 
-                if (flag)
+                if (openTutorial)
                 {
                     SparkLinerTutorial.Tutorial tutorial = new Tutorial();
                     tutorial.TutorialCalledFromExcelAddIn = true;
@@ -760,10 +759,9 @@ namespace SparkLiner
 			{
 				try
 				{
-					object temp = null;
-					temp = key.GetValue("LogFile");
-					if (temp != null)
-						TraceEnabled = (int)temp == 1;
+					object value = key.GetValue("LogFile");
+					if (value != null)
+						TraceEnabled = (int)value == 1;
 				}
 				catch (Exception ex)
 				{
@@ -1058,14 +1056,14 @@ namespace SparkLiner
             }
             else
             {
-                FormatChartDialog chooseCharFormatDialog = new FormatChartDialog();
+                FormatChartDialog formatChartDialog = new FormatChartDialog();
                 
-                chooseCharFormatDialog.ExcelApplication = ExcelApplication;
-                chooseCharFormatDialog.FormulaParameters = this.formulaParameters;
-                chooseCharFormatDialog.FormulaType = (FormatChartDialog.FormulaTypeType)formulaType;
-                if (chooseCharFormatDialog.ShowDialog() == DialogResult.OK)
+                formatChartDialog.ExcelApplication = ExcelApplication;
+                formatChartDialog.FormulaParameters = this.formulaParameters;
+                formatChartDialog.FormulaType = (FormatChartDialog.FormulaTypeType)formulaType;
+                if (formatChartDialog.ShowDialog() == DialogResult.OK)
                 {
-                    this.formulaParameters = chooseCharFormatDialog.FormulaParameters;
+                    this.formulaParameters = formatChartDialog.FormulaParameters;
                     return true;
                 }
                 return false;
