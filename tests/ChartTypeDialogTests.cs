@@ -26,11 +26,11 @@ namespace SparkLiner.Tests
             using (AddIn addIn = new AddIn())
             {
                 addIn.Answer("Micro Line;checkBoxMonochrome;OK");
-                Assert.Equal((int)ChooseChartTypeDialog.CharTypeType.SparkLine, addIn.Connect.ShowChooseChartTypeDialog(0, true));
+                Assert.Equal((int)ChooseChartTypeDialog.ChartTypeType.SparkLine, addIn.Connect.ShowChooseChartTypeDialog(0, true));
                 Assert.True(addIn.Connect.Monochrome);
 
                 addIn.Answer("double:Micro Pie");
-                Assert.Equal((int)ChooseChartTypeDialog.CharTypeType.SparkPie, addIn.Connect.ShowChooseChartTypeDialog(0, true));
+                Assert.Equal((int)ChooseChartTypeDialog.ChartTypeType.SparkPie, addIn.Connect.ShowChooseChartTypeDialog(0, true));
                 Assert.False(addIn.Connect.Monochrome);
 
                 addIn.Answer("checkBoxMonochrome;Micro Bar;Cancel");
@@ -66,7 +66,7 @@ namespace SparkLiner.Tests
                     enabled = box.Enabled;
                 });
                 answers.Add("Cancel");
-                dialog.ChartType = ChooseChartTypeDialog.CharTypeType.BulletGraph;
+                dialog.ChartType = ChooseChartTypeDialog.ChartTypeType.BulletGraph;
                 dialog.ShowDialog();
             }
             Assert.True(visible);

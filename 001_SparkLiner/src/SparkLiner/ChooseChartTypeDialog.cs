@@ -69,29 +69,29 @@ namespace SparkLiner
             switch (this.chartType_)
             {
                 // Index order must match the order items were added to mozPaneCategory (Columns,
-                // Line, WinLose, Bar, Pie, BulletGraph), not the CharTypeType order; Pie and Bar
+                // Line, WinLose, Bar, Pie, BulletGraph), not the ChartTypeType order; Pie and Bar
                 // sit in swapped positions there.
-                case ChooseChartTypeDialog.CharTypeType.SparkColumns:
+                case ChooseChartTypeDialog.ChartTypeType.SparkColumns:
                     mozPaneCategory.SelectItem(0);
                     break;
 
-                case ChooseChartTypeDialog.CharTypeType.SparkLine:
+                case ChooseChartTypeDialog.ChartTypeType.SparkLine:
                     mozPaneCategory.SelectItem(1);
                     break;
 
-                case ChooseChartTypeDialog.CharTypeType.SparkWinLose:
+                case ChooseChartTypeDialog.ChartTypeType.SparkWinLose:
                     mozPaneCategory.SelectItem(2);
                     break;
 
-                case ChooseChartTypeDialog.CharTypeType.SparkBar:
+                case ChooseChartTypeDialog.ChartTypeType.SparkBar:
                     mozPaneCategory.SelectItem(3);
                     break;
 
-                case ChooseChartTypeDialog.CharTypeType.SparkPie:
+                case ChooseChartTypeDialog.ChartTypeType.SparkPie:
                     mozPaneCategory.SelectItem(4);
                     break;
 
-                case ChooseChartTypeDialog.CharTypeType.BulletGraph:
+                case ChooseChartTypeDialog.ChartTypeType.BulletGraph:
                     mozPaneCategory.SelectItem(5);
                     break;
             }
@@ -382,7 +382,7 @@ namespace SparkLiner
             }
         }
 
-        public enum CharTypeType
+        public enum ChartTypeType
 		{
             SparkColumns,
             SparkLine,
@@ -396,8 +396,8 @@ namespace SparkLiner
 		/// Default selection when the caller sets no ChartType; the dialog writes the user's choice
 		/// back here.
 		/// </summary>
-		CharTypeType chartType_=CharTypeType.SparkColumns;
-		public CharTypeType ChartType
+		ChartTypeType chartType_=ChartTypeType.SparkColumns;
+		public ChartTypeType ChartType
 		{
 			get
 			{
@@ -423,32 +423,32 @@ namespace SparkLiner
             switch (tagChartType)
             {
                 case "SparkColumns":
-                    chartType_ = CharTypeType.SparkColumns;
+                    chartType_ = ChartTypeType.SparkColumns;
                     checkBoxMonochrome.Enabled = true;
                     break;
 
                 case "SparkLine":
-                    chartType_ = CharTypeType.SparkLine;
+                    chartType_ = ChartTypeType.SparkLine;
                     checkBoxMonochrome.Enabled = true;
                     break;
 
                 case "SparkWinLose":
-                    chartType_ = CharTypeType.SparkWinLose;
+                    chartType_ = ChartTypeType.SparkWinLose;
                     checkBoxMonochrome.Enabled = true;
                     break;
 
                 case "SparkPie":
-                    chartType_ = CharTypeType.SparkPie;
+                    chartType_ = ChartTypeType.SparkPie;
                     checkBoxMonochrome.Enabled = true;
                     break;
 
                 case "SparkBar":
-                    chartType_ = CharTypeType.SparkBar;
+                    chartType_ = ChartTypeType.SparkBar;
                     checkBoxMonochrome.Enabled = true;
                     break;
                 
                 case "BulletGraph":
-                    chartType_ = CharTypeType.BulletGraph;
+                    chartType_ = ChartTypeType.BulletGraph;
                     // Bullet graphs get no monochrome formula, so the checkbox is disabled, but
                     // its Checked value is still copied below.
                     checkBoxMonochrome.Enabled = false;

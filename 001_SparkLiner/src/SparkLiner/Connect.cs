@@ -1033,7 +1033,7 @@ namespace SparkLiner
             else
                 chooseChartTypeDialog.ChartFormatType = ChooseChartTypeDialog.ChartFormatTypeType.ColoredChart;
 
-            chooseChartTypeDialog.ChartType = (ChooseChartTypeDialog.CharTypeType)chartType;
+            chooseChartTypeDialog.ChartType = (ChooseChartTypeDialog.ChartTypeType)chartType;
             if (chooseChartTypeDialog.ShowDialog() == DialogResult.OK)
             {
                 this.monochrome_ = chooseChartTypeDialog.Monochrome;
