@@ -98,7 +98,7 @@ namespace SparkLiner.Tests
                 Assert.Equal("", Error(dialog));
 
                 DialogAnswers.Perform(dialog, "&Next>");
-                Assert.Equal(DataDialog.WizardButtonType.Next, dialog.WizarzButtonPressed);
+                Assert.Equal(DataDialog.WizardButtonType.Next, dialog.WizardButtonPressed);
                 Assert.Equal(new double[] { 1, 5, 0, 3 }, dialog.Values);
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
@@ -114,7 +114,7 @@ namespace SparkLiner.Tests
                 dialog.FormClosing += delegate { error = Error(dialog); };
 
                 Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
-                Assert.Equal(DataDialog.WizardButtonType.Cancel, dialog.WizarzButtonPressed);
+                Assert.Equal(DataDialog.WizardButtonType.Cancel, dialog.WizardButtonPressed);
                 Assert.Equal("Wrong data type!", error);
             }
         }

@@ -6,7 +6,7 @@ namespace SparkLiner
 {
 	/// <summary>
 	/// Wizard step that chooses font-based or image-based charts and shows a preview. Back, Next
-	/// and Finish all close with DialogResult.OK, so callers must read WizarzButtonPressed to tell
+	/// and Finish all close with DialogResult.OK, so callers must read WizardButtonPressed to tell
 	/// them apart.
 	/// </summary>
 	public class CreateChartDialog : System.Windows.Forms.Form
@@ -29,7 +29,7 @@ namespace SparkLiner
 		/// Defaults to Finish. A close that goes through no wizard button, such as the window's
 		/// close box, leaves this value in place.
 		/// </summary>
-		WizardButtonType wizarzButtonPressed = WizardButtonType.Finish;
+		WizardButtonType wizardButtonPressed = WizardButtonType.Finish;
 
 		private SparkRenderer.ChartType chartType_ = 0;
 
@@ -132,15 +132,15 @@ namespace SparkLiner
 			}
 		}
 
-		public WizardButtonType WizarzButtonPressed
+		public WizardButtonType WizardButtonPressed
 		{
 			get
 			{
-				return this.wizarzButtonPressed;
+				return this.wizardButtonPressed;
 			}
 			set
 			{
-				this.wizarzButtonPressed = value;
+				this.wizardButtonPressed = value;
 			}
 		}
 		
@@ -320,7 +320,7 @@ namespace SparkLiner
 
 		private void buttonWizardCancel_Click(object sender, System.EventArgs e)
 		{
-			this.WizarzButtonPressed = WizardButtonType.Cancel;
+			this.WizardButtonPressed = WizardButtonType.Cancel;
 			// Setting DialogResult closes the modal dialog. The button's designer DialogResult
 			// would also give Cancel.
 			DialogResult = DialogResult.Cancel;
@@ -328,7 +328,7 @@ namespace SparkLiner
 		
 		private void buttonWizardBack_Click(object sender, System.EventArgs e)
 		{
-			this.WizarzButtonPressed = WizardButtonType.Previous;
+			this.WizardButtonPressed = WizardButtonType.Previous;
 			// The radio choice is saved even on Back, so it is kept when the user returns to this
 			// step. If neither radio button is checked, the result is FontCharts.
 			this.ConversionType = radioButtonConvertToPictureCharts.Checked ? ConversionTypeType.PictureCharts : ConversionTypeType.FontCharts;
@@ -337,7 +337,7 @@ namespace SparkLiner
 
 		private void buttonWizardNext_Click(object sender, System.EventArgs e)
 		{
-			this.WizarzButtonPressed = WizardButtonType.Next;
+			this.WizardButtonPressed = WizardButtonType.Next;
 			this.ConversionType = radioButtonConvertToPictureCharts.Checked ? ConversionTypeType.PictureCharts : ConversionTypeType.FontCharts;
 			// Same as Back, but records Next.
 			DialogResult = DialogResult.OK;
@@ -345,7 +345,7 @@ namespace SparkLiner
 
 		private void buttonWizardFinish_Click(object sender, System.EventArgs e)
 		{
-			this.WizarzButtonPressed = WizardButtonType.Finish;
+			this.WizardButtonPressed = WizardButtonType.Finish;
 			this.ConversionType = radioButtonConvertToPictureCharts.Checked ? ConversionTypeType.PictureCharts : ConversionTypeType.FontCharts;
 			// Same as Back, but records Finish.
 			DialogResult = DialogResult.OK;

@@ -23,7 +23,7 @@ namespace SparkLiner.Dialogs
 		/// <summary>
 		/// Defaults to Finish, so a close that sets no button reads as Finish.
 		/// </summary>
-		private WizardButtonType wizarzButtonPressed = WizardButtonType.Finish;
+		private WizardButtonType wizardButtonPressed = WizardButtonType.Finish;
 		
 		//renderer
 		private SparkLineRenderer sparkLineRenderer = new SparkLineRenderer();
@@ -75,10 +75,10 @@ namespace SparkLiner.Dialogs
 			set{this.chartString_ = value;}
 		}
 
-		public WizardButtonType WizarzButtonPressed
+		public WizardButtonType WizardButtonPressed
 		{
-			get{return this.wizarzButtonPressed;}
-			set{this.wizarzButtonPressed = value;}
+			get{return this.wizardButtonPressed;}
+			set{this.wizardButtonPressed = value;}
 		}
 
 		public string[] FormulaParameters
@@ -210,7 +210,7 @@ namespace SparkLiner.Dialogs
 				return;
 			
 			//save wizardbutton pressed
-			this.wizarzButtonPressed = WizardButtonType.Next;
+			this.wizardButtonPressed = WizardButtonType.Next;
 			this.DialogResult = DialogResult.OK;
 		}
 
@@ -245,7 +245,7 @@ namespace SparkLiner.Dialogs
 		private void buttonWizardCancel_Click(object sender, System.EventArgs e)
 		{
 			//save wizardbutton pressed
-			this.wizarzButtonPressed = WizardButtonType.Cancel;
+			this.wizardButtonPressed = WizardButtonType.Cancel;
 		
 			//close dialog
 			this.DialogResult = DialogResult.Cancel;
@@ -253,12 +253,12 @@ namespace SparkLiner.Dialogs
 
 		/// <summary>
 		/// Back closes with OK rather than Cancel and sets Previous; callers must check
-		/// WizarzButtonPressed to tell Back apart from Next or Finish.
+		/// WizardButtonPressed to tell Back apart from Next or Finish.
 		/// </summary>
 		private void buttonWizardBack_Click(object sender, System.EventArgs e)
 		{
 			//save wizardbutton pressed
-			this.wizarzButtonPressed = WizardButtonType.Previous;
+			this.wizardButtonPressed = WizardButtonType.Previous;
 			this.DialogResult = DialogResult.OK;
 			
 		}
@@ -270,7 +270,7 @@ namespace SparkLiner.Dialogs
 				return;
 
 			//save wizardbutton pressed
-			this.wizarzButtonPressed = WizardButtonType.Finish;
+			this.wizardButtonPressed = WizardButtonType.Finish;
 			
 			//close dialog
 			this.DialogResult = DialogResult.OK;
