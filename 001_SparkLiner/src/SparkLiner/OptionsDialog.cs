@@ -35,15 +35,15 @@ namespace SparkLiner
 		/// Set only when design mode is switched off in this dialog. Switching it on never raises
 		/// the flag.
 		/// </summary>
-		public bool DesigModeChanged
+		public bool DesignModeChanged
 		{
 			get
 			{
-				return desigModeChanged;
+				return designModeChanged;
 			}
 			set
 			{
-				desigModeChanged = value;
+				designModeChanged = value;
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace SparkLiner
 		}
 
 		private bool toolbarChanged = false;
-		private bool desigModeChanged = false;
+		private bool designModeChanged = false;
 
 		/// <summary>
 		/// Required designer variable.
@@ -101,10 +101,10 @@ namespace SparkLiner
 				tabControl.TabPages.Remove(tabToolbar);
 			}
 
-			clsRegistry clsRegitry = new clsRegistry();
+			clsRegistry registry = new clsRegistry();
 			// Any nonzero DWORD counts as checked. The same key and value name are written in the
 			// OK handler, which stores only 0 or 1.
-			checkBoxOpenNextTimeOnStartup.Checked = (clsRegitry.GetDWORDValue(Registry.CurrentUser, "Software\\MeldeTra Systems\\MicroCharts\\3.0.0\\Tutorial", "OpenTutorialOnStartup") != 0);
+			checkBoxOpenNextTimeOnStartup.Checked = (registry.GetDWORDValue(Registry.CurrentUser, "Software\\MeldeTra Systems\\MicroCharts\\3.0.0\\Tutorial", "OpenTutorialOnStartup") != 0);
 
 			checkBoxDesignMode.Checked = Connect.IsInDesignMode;
 		}
@@ -115,8 +115,8 @@ namespace SparkLiner
 
 			Connect.ShowImageAndText = checkBoxShowImageAndText.Checked;
 			
-			clsRegistry clsRegitry = new clsRegistry();
-			clsRegitry.SetDWORDValue(Registry.CurrentUser, "Software\\MeldeTra Systems\\MicroCharts\\3.0.0\\Tutorial", "OpenTutorialOnStartup", checkBoxOpenNextTimeOnStartup.Checked ? 1 : 0);
+			clsRegistry registry = new clsRegistry();
+			registry.SetDWORDValue(Registry.CurrentUser, "Software\\MeldeTra Systems\\MicroCharts\\3.0.0\\Tutorial", "OpenTutorialOnStartup", checkBoxOpenNextTimeOnStartup.Checked ? 1 : 0);
 			
 			// Design mode is applied before the toolbar states are written.
 			Connect.IsInDesignMode = checkBoxDesignMode.Checked;
@@ -141,7 +141,7 @@ namespace SparkLiner
 		{
 			if (checkBoxDesignMode.Checked == false)
 			{
-				desigModeChanged = true;
+				designModeChanged = true;
 			}
 		}
 
