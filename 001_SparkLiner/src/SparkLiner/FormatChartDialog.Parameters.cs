@@ -31,15 +31,15 @@ namespace SparkLiner
                 // only. If none of the three boxes is set, slot 4 keeps its earlier value.
                 if (pictureCheckBoxLine.Value)
                 {
-                    formulaParameters[4] = (1).ToString();
+                    formulaParameters[4] = "1";
                 }
                 else if (pictureCheckBoxLineAndPoints.Value)
                 {
-                    formulaParameters[4] = (2).ToString();
+                    formulaParameters[4] = "2";
                 }
                 else if (pictureCheckBoxPoints.Value)
                 {
-                    formulaParameters[4] = (0).ToString();
+                    formulaParameters[4] = "0";
                 }
                 formulaParameters[5] = textBoxScale.Text;
                 formulaParameters[6] = colorPickerOpenSparkLine.SelectedColorItem.ColorIndex.ToString();

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
 using Microsoft.Office.Interop.Excel;
-using e=Microsoft.Office.Core.MsoTriState;
 using System.IO;
 
 namespace SparkLiner
@@ -317,9 +316,6 @@ namespace SparkLiner
 			// Enter clicks OK and Escape clicks Cancel while the dialog has focus.
 			this.AcceptButton = this.buttonOK;
 			this.CancelButton = this.buttonCancel;
-
-			string fullAssemblyPath = Assembly.GetExecutingAssembly().Location;
-			string strWorkPath = (Path.GetDirectoryName(fullAssemblyPath));
 
 			// Setup the color pickers
 			this.colorPickerAxisSparkLine.ExcelApplication = this.ExcelApplication;
