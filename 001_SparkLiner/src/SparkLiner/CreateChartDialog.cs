@@ -313,7 +313,7 @@ namespace SparkLiner
 			// can replace them. The dialog's ChartString, ColorFormatter and ChartFont properties
 			// then return the values it produced. The preview type comes from chartType_ alone;
 			// the font/image choice is not an input.
-			SparkLinerUI.Util.UpdateChartPreview(this.chartType_, this.FormulaParameters, this.Values, ref newPicture, ref this.chartString_, ref this.colorFormatters, ref this.chartFont, (int[])null, NumberFormat, ListSeperator);
+			SparkLinerUI.Util.UpdateChartPreview(this.chartType_, this.FormulaParameters, this.Values, ref newPicture, ref this.chartString_, ref this.colorFormatters, ref this.chartFont, null, NumberFormat, ListSeperator);
 			// The previous Image is replaced without being disposed.
 			pictureBoxChartPreview.Image = newPicture;
 		}

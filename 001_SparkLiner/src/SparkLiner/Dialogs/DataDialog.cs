@@ -176,20 +176,17 @@ namespace SparkLiner.Dialogs
 					continue;
 				}
 
-				double? d = null;
 				try
 				{
 					// Parsed with the current thread culture, so the decimal separator follows
 					// that culture.
-					d = Double.Parse(this.stringValues[i]);
+					this.values[i] = Double.Parse(this.stringValues[i]);
 				}
 				catch
 				{
 					this.errorProvider.SetError(this.labelHintData, "Wrong data type!");
 					return false;
 				}
-
-				this.values[i] = (double)d;
 			}
 
 			// Reset errorprovider legend.
