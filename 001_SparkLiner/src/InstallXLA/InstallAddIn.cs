@@ -50,12 +50,11 @@ namespace InstallXLA
                     {
                         foreach (string name in regKey.GetValueNames())
                         {
-                            string name1 = name;
                             // The name has to contain the mask and equal the full path as well.
-                            if (name1 != "" && name1.IndexOf(mask) != -1 && addInFileNameFull == name1)
+                            if (name != "" && name.IndexOf(mask) != -1 && addInFileNameFull == name)
                             {
                                 if (uninstall)
-                                    regKey.DeleteValue(name1);
+                                    regKey.DeleteValue(name);
                                 else
                                     found = true;
                             }
@@ -71,18 +70,17 @@ namespace InstallXLA
                     openValues.Clear();
                     foreach (string name in regKey.GetValueNames())
                     {
-                        string name1 = name;
-                        if (name1 != "" && name1.IndexOf("OPEN") != -1)
+                        if (name != "" && name.IndexOf("OPEN") != -1)
                         {
-                            object value = regKey.GetValue(name1);
+                            object value = regKey.GetValue(name);
                             if (value != null)
                             {
                                 // Assumes OPEN values are strings; any other type makes this cast
                                 // throw.
-                                string value1 = (string)value;
-                                regKey.DeleteValue(name1);
-                                if (value1.IndexOf(mask) == -1)
-                                    openValues.Add(value1);
+                                string path = (string)value;
+                                regKey.DeleteValue(name);
+                                if (path.IndexOf(mask) == -1)
+                                    openValues.Add(path);
                             }
                         }
                     }

@@ -53,7 +53,7 @@ namespace SparkLinerCustomAction
 				}
 				
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
 				// Catch the non-influencing exception!
 			}
@@ -79,7 +79,7 @@ namespace SparkLinerCustomAction
 				ic = new InstallXLA.InstallAddIn();
 				ic.InstallAddin(true, Path.Combine(path, "MicroCharts.xla"), "MicroCharts");
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
 			}
 			
@@ -98,7 +98,7 @@ namespace SparkLinerCustomAction
 				regKey.DeleteValue("RowIndex");
 				
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
 			}
 			finally
