@@ -206,10 +206,10 @@ namespace SparkLiner.Setup
                     // Remove entrys pointing to MicroChartsUnClean from OPEN..
                     keys.Clear();
 
-                    string[] valueNames2 = regKeyOffice.GetValueNames();
-                    for (var j = 0; j < valueNames2.Length; j++)
+                    string[] optionNames = regKeyOffice.GetValueNames();
+                    for (var j = 0; j < optionNames.Length; j++)
                     {
-                        string value = valueNames2[j];
+                        string value = optionNames[j];
                         // Every OPENn value is deleted first, then survivors are rewritten as
                         // OPEN, OPEN1, OPEN2... with no gaps, since Excel stops reading auto-open
                         // entries at the first missing index. Entries whose path contains the mask
@@ -240,14 +240,14 @@ namespace SparkLiner.Setup
                         keys.Add("\"" + addInFileNameFull + "\"");
                     }
 
-                    int j2 = 0;
+                    int openIndex = 0;
                     foreach (string k in keys)
                     {
                         // The first entry is named "OPEN" with no number; for three kept paths the
                         // names are OPEN, OPEN1, OPEN2.
-                        string value = "OPEN" + (j2 == 0 ? "" : j2.ToString());
+                        string value = "OPEN" + (openIndex == 0 ? "" : openIndex.ToString());
                         regKeyOffice.SetValue(value, k);
-                        j2++;
+                        openIndex++;
                     }
                     regKeyOffice.Close();
                 }
@@ -346,7 +346,7 @@ namespace SparkLiner.Setup
         {
             Process thisProcess;
             Process[] processes;
-            bool exceloFound = false;
+            bool excelFound = false;
             long thisSessionId;
 
             thisProcess = Process.GetCurrentProcess();
@@ -358,12 +358,12 @@ namespace SparkLiner.Setup
                 // logged-on users are ignored.
                 if (processes[i].SessionId == thisSessionId)
                 {
-                    exceloFound = true;
+                    excelFound = true;
                     break;
                 }
             }
 
-            if (exceloFound)
+            if (excelFound)
             {
                 return true;
             }
