@@ -95,7 +95,7 @@ namespace SparkLinerUI
 						SparkPieRenderer r = new SparkPieRenderer();
 						for (int i = 0; i != 8; i++)
 							r.Colors[i] = p.Int(i, r.Colors[i]);
-						text = r.Calculate((double[])values.Clone());
+						text = r.Calculate(values);
 						renderer = r;
 						fontName = SparkPieRenderer.FontName;
 						break;
@@ -112,7 +112,7 @@ namespace SparkLinerUI
 						r.DataLabelFontName = p.Text(13, r.DataLabelFontName);
 						r.DataLabelFontSize = p.Double(14, r.DataLabelFontSize);
 						r.ShowZeroBars = p.Int(15, r.ShowZeroBars ? 1 : 0) == 1;
-						text = r.Calculate((double[])values.Clone());
+						text = r.Calculate(values);
 						renderer = r;
 						fontName = SparkBarRenderer.FontName;
 						break;
