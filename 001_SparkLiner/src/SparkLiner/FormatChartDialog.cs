@@ -8,7 +8,7 @@ using System.IO;
 namespace SparkLiner
 {
 	/// <summary>
-	/// Class used to control the format cahrt dialog..
+	/// Class used to control the format chart dialog.
 	/// </summary>
 	public partial class FormatChartDialog : System.Windows.Forms.Form
 	{
