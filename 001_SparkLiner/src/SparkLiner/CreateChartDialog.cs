@@ -295,7 +295,7 @@ namespace SparkLiner
 		/// AcceptButton and CancelButton are assigned here, not in the designer, so Enter triggers
 		/// Finish and Escape triggers Cancel.
 		/// </summary>
-		private void ConvertSheetDialog_Load(object sender, System.EventArgs e)
+		private void CreateChartDialog_Load(object sender, System.EventArgs e)
 		{
 			AcceptButton = buttonWizardFinish;
 			CancelButton = buttonWizardCancel;
@@ -498,7 +498,7 @@ namespace SparkLiner
 			this.Name = "CreateChartDialog";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Chart Image Type";
-			this.Load += new System.EventHandler(this.ConvertSheetDialog_Load);
+			this.Load += new System.EventHandler(this.CreateChartDialog_Load);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxChartPreview)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
